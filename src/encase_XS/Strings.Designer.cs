@@ -66,6 +66,15 @@ namespace encase_XS {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Aceptar.
+        /// </summary>
+        internal static string Aceptar {
+            get {
+                return ResourceManager.GetString("Aceptar", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Alineación.
         /// </summary>
         internal static string Alineación {
@@ -206,6 +215,15 @@ namespace encase_XS {
         internal static string Campo {
             get {
                 return ResourceManager.GetString("Campo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cancelar.
+        /// </summary>
+        internal static string Cancelar {
+            get {
+                return ResourceManager.GetString("Cancelar", resourceCulture);
             }
         }
         

@@ -57,6 +57,8 @@ namespace encase_XS
         {
             // Each entry's idx is a position in m_lstLabels, m_lstPictures or m_lstBoxes, chosen
             // by type. The control is taken off the current section before its list entry goes.
+            // Higher indices go first, so a removal never shifts an entry still to be removed.
+            m_iItemSelected.Sort((a, b) => b.idx.CompareTo(a.idx));
             for (int nIndex = 0; nIndex < m_iItemSelected.Count(); nIndex++)
             {
                 if ((m_iItemSelected[nIndex].type == types_items.lbl) || (m_iItemSelected[nIndex].type == types_items.txtbox))

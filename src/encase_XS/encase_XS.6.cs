@@ -149,11 +149,12 @@ namespace encase_XS
                     }
 
                     // RemoveAt shifts later list items down by one, so selected entries of the
-                    // same type that come after the removed one are decremented. For example, with
-                    // labels 2 and 5 selected, removing 2 turns the other entry into 4.
+                    // same list that come after the removed one are decremented, a field after a
+                    // removed label too. For example, with labels 2 and 5 selected, removing 2
+                    // turns the other entry into 4.
                     for (int idx = 0; idx < m_iItemSelected.Count(); idx++)
                     {
-                        if (m_iItemSelected[idx].idx > m_iItemSelected[ndx].idx && m_iItemSelected[idx].type == m_iItemSelected[ndx].type)
+                        if (m_iItemSelected[idx].idx > m_iItemSelected[ndx].idx && (m_iItemSelected[idx].type == types_items.txtbox ? types_items.lbl : m_iItemSelected[idx].type) == (m_iItemSelected[ndx].type == types_items.txtbox ? types_items.lbl : m_iItemSelected[ndx].type))
                         {
                             item_selected tmp = m_iItemSelected[idx];
                             tmp.idx--;
@@ -342,10 +343,10 @@ namespace encase_XS
                 {
                     if (m_lstSections[i].cond_enable == true)
                         writer.WriteLine("\t<if condition=\"" + m_lstSections[i].condition + "\" resource1=\"" + m_lstSections[i].cond_resource + "\" value2=\"" + m_lstSections[i].cond_value + "\">");
-                    // Size and position are read from the section editors' current values for
-                    // every section, scaled by 8 and truncated.
-                    writer.WriteLine("\t\t<section name=\"" + m_lstTabsSections[i].Text + "\" width=\"" + Convert.ToString(Decimal.Truncate(section_width_num.Value * 8)) +
-                        "\" height=\"" + Convert.ToString(Decimal.Truncate(section_height_num.Value * 8)) + "\" x=\"" + Convert.ToString(Decimal.Truncate(section_xpos_num.Value * 8)) +
+                    // Size is the section's own panel in pixels. Position is read from the section
+                    // editors' current values for every section, scaled by 8 and truncated.
+                    writer.WriteLine("\t\t<section name=\"" + m_lstTabsSections[i].Text + "\" width=\"" + Convert.ToString(m_lstSections[i].section.Width) +
+                        "\" height=\"" + Convert.ToString(m_lstSections[i].section.Height) + "\" x=\"" + Convert.ToString(Decimal.Truncate(section_xpos_num.Value * 8)) +
                         "\" y=\"" + Convert.ToString(Decimal.Truncate(section_ypos_num.Value * 8)) + "\">");
                     //zone text
                     for (int j = 0; j < m_lstLabels.Count(); j++)
@@ -430,9 +431,9 @@ namespace encase_XS
                     }
 
                     //zone image
-                    for (types_pictures type = types_pictures.logo; type <= types_pictures.qrcode; type++)
+                    for (types_pictures type = types_pictures.logo; type <= types_pictures.box; type++)
                     {
-                        // Pictures are emitted in enum order, logo, barcode, then qrcode, so
+                        // Pictures are emitted in enum order, logo, seal, barcode, then box, so
                         // pictures of one type stay together regardless of list order.
                         // types_picturesNames needs an entry for each enum value.
                         for (int j = 0; j < m_lstPictures.Count(); j++)
@@ -467,7 +468,7 @@ namespace encase_XS
                                     {
                                         writer.WriteLine("\t\t\t<item type=\"" + types_picturesNames[(int)type] + ((m_lstPictures[j].widget_id == -1)?"" : ("\" id=\"" + m_lstPictures[j].widget_id)) + "\" resource=\"" + m_lstPictures[j].resource +
                                             "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " barcode_type=\"" + m_lstPictures[j].barcode_type + "\"" : "") + " alignment=\"" + m_lstPictures[j].alignment +
-                                            "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " orientation =\"" + m_lstPictures[j].orientation + "\"" : "") + 
+                                            "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " orientation=\"" + m_lstPictures[j].orientation + "\"" : "") + 
                                             " x=\"" + x + "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Location.Y)) +
                                             "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Width)) +
                                             "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Height)) + "\"></item>");

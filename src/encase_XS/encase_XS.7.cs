@@ -355,7 +355,6 @@ namespace encase_XS {
                 widget_condition_cmbbox.Enabled=true;
                 widget_fieldcond_cmbbox.Enabled=true;
                 widget_valuecond_txtbox.Enabled=true;
-                document_orientation_cmbbox.SelectedIndex = 0;
 
                 // At least one section must have been loaded and a tab selected. With none,
                 // SelectedIndex is -1 and indexing the list throws.

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Help;
 
 namespace encase_XS {
     public partial class encase_XS : Form {
@@ -158,7 +157,7 @@ namespace encase_XS {
         }
 
         private void salirToolStripMenuItem1_Click(object sender, EventArgs e) {
-
+            this.Close();
         }
 
         private void CursorPosition_Click(object sender, EventArgs e) {

@@ -313,6 +313,7 @@ namespace encase_XS
       this.add_picture.Name = "add_picture";
       this.add_picture.Size = new System.Drawing.Size(186, 22);
       this.add_picture.Text = global::encase_XS.Strings.Imagen;
+      this.add_picture.Click += new System.EventHandler(this.Shortcut_addpicture_Click);
       // 
       // selloToolStripMenuItem
       // 

@@ -571,6 +571,10 @@ namespace encase_XS
             // The box is drawn by DrawBox_paint on each repaint rather than from an image.
             shpItem.widget.Paint += new PaintEventHandler(DrawBox_paint);
             shpItem.resource = p_strResource;
+            shpItem.cond_enable = p_bConditioned;
+            shpItem.condition = l_strCondition;
+            shpItem.cond_resource = l_strCondResource;
+            shpItem.cond_value = l_strcondValue;
           
             shpItem.widget_id = p_iID;
             widget_field_cmbbx.SelectedItem = 2;
