@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -65,10 +64,10 @@ namespace encase_XS.Tests
                 designer.Get<TextBox>("section_valuecond_txtbox").Text = "7";
                 Designer.Raise(designer.Get<ComboBox>("section_condition_cmbbox"), "OnLeave", EventArgs.Empty);
 
-                string saved = designer.Save(Path.GetTempFileName());
+                string saved = designer.Save();
                 Assert.Contains("\t\t<section name=\"Cabecera\" width=\"320\" height=\"160\"", saved);
-                Assert.Contains("\t<if condition=\"equal\" resource1=\"header.LabelType\" value2=\"RESUME\">\n\t\t<section name=\"RESUME\"", saved.Replace("\r", ""));
-                Assert.Contains("\t<if condition=\"not equal\" resource1=\"header.EAN13\" value2=\"7\">\n\t\t<section name=\"Section 3\"", saved.Replace("\r", ""));
+                Assert.Contains("\t<if condition=\"equal\" resource1=\"header.LabelType\" value2=\"RESUME\">\n\t\t<section name=\"RESUME\"", saved);
+                Assert.Contains("\t<if condition=\"not equal\" resource1=\"header.EAN13\" value2=\"7\">\n\t\t<section name=\"Section 3\"", saved);
             }
         }
     }

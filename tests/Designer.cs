@@ -96,11 +96,18 @@ namespace encase_XS.Tests
             typeof(FileDialog).GetMethod("OnFileOk", Private).Invoke(dialog, new object[] { new CancelEventArgs() });
         }
 
-        /// <summary>Archivo > Guardar accepted with this file; returns the text written.</summary>
-        public string Save(string path)
+        /// <summary>
+        /// Archivo > Guardar accepted with this file, or with a passing one; returns the text
+        /// written, with Windows line ends made plain.
+        /// </summary>
+        public string Save(string path = null)
         {
-            FileOk(Get<SaveFileDialog>("saveFileDialog1"), path);
-            return File.ReadAllText(path);
+            string file = path ?? Path.GetTempFileName();
+            FileOk(Get<SaveFileDialog>("saveFileDialog1"), file);
+            string text = File.ReadAllText(file).Replace("\r", "");
+            if (path == null)
+                File.Delete(file);
+            return text;
         }
 
         public void Open(string path)

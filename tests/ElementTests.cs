@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -41,7 +40,7 @@ namespace encase_XS.Tests
                     AssertSelected(designer, designer.Element(command[1]));
                 }
                 Assert.Equal(12, designer.Elements.Length);
-                string saved = designer.Save(Path.GetTempFileName());
+                string saved = designer.Save();
                 Assert.Contains("resource=\"header.CODE128\" barcode_type=\"code128\"", saved);
             }
         }
@@ -161,7 +160,7 @@ namespace encase_XS.Tests
                 designer.Get<NumericUpDown>("widget_id_txtbox").Value = 7;
                 Assert.Equal("line.Price", designer.Element("txt_1").Text);
 
-                string saved = designer.Save(Path.GetTempFileName()).Replace("\r", "");
+                string saved = designer.Save();
                 // A centred label is written at its centre.
                 Assert.Contains("\t\t\t<if condition=\"equal\" resource1=\"line.Units\" value2=\"3\">\n" +
                     "\t\t\t\t<item type=\"label\" x=\"120\" y=\"24\" alignment=\"center\" width=\"160\" height=\"32\" font=\"DejaVu Serif Bold 20\">Hola</item>", saved);
@@ -185,7 +184,7 @@ namespace encase_XS.Tests
                 designer.Click("shortcut_addbox");
                 designer.Get<NumericUpDown>("widget_linewidth_num").Value = 6;
 
-                string saved = designer.Save(Path.GetTempFileName());
+                string saved = designer.Save();
                 Assert.Contains("resource=\"header.EAN13\" barcode_type=\"ean13\" alignment=\"Left\" orientation=\"Vertical\"", saved);
                 Assert.Contains("<item type=\"seal\" id=\"1\" resource=\"header.Logo\"", saved);
                 Assert.Contains("line_width=\"6\"", saved);

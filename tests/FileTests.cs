@@ -24,7 +24,7 @@ namespace encase_XS.Tests
                     "\t\t\t<item type=\"label\" x=\"0\" y=\"0\" alignment=\"left\" width=\"96\" height=\"16\" font=\"Piboto 16\">texto</item>\n" +
                     "\t\t\t<item type=\"field\" resource=\"line.SaleForm\" x=\"0\" y=\"0\" alignment=\"left\" width=\"100\" height=\"23\" font=\"Piboto 16\" id=\"1\"></item>\n" +
                     "\t\t</section>\n" +
-                    "</report>\n", designer.Save(Path.GetTempFileName()).Replace("\r", ""));
+                    "</report>\n", designer.Save());
             }
         }
 
@@ -58,10 +58,11 @@ namespace encase_XS.Tests
                 Assert.Equal(new[] { "Design 1", "RESUME" }, designer.Designs.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.Equal(new Size(320, 160), designer.Design.Size);
                 Assert.Equal("Horizontal", designer.Get<ComboBox>("document_orientation_cmbbox").Text);
-                Assert.Equal(template, designer.Save(file).Replace("\r", ""));
+                Assert.Equal(template, designer.Save(file));
                 designer.Open(file);
-                Assert.Equal(template, designer.Save(file).Replace("\r", ""));
+                Assert.Equal(template, designer.Save(file));
             }
+            File.Delete(file);
         }
     }
 }
