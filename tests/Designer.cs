@@ -42,18 +42,17 @@ namespace encase_XS.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Archivo > Nuevo, then the dialog filled in and accepted.</summary>
-        public newDocument NewLabel(string name, int width, int height, bool accept = true)
+        /// <summary>Archivo > Nuevo, then the dialog filled in and accepted or cancelled.</summary>
+        public void NewLabel(string name, int width, int height, bool accept = true)
         {
             Click("new_document");
             newDocument dialog = Application.OpenForms.OfType<newDocument>().Single();
-            FieldInfo[] fields = typeof(newDocument).GetFields(Private);
-            ((TextBox)fields.Single(f => f.Name == "document_name_txtbox").GetValue(dialog)).Text = name;
-            ((NumericUpDown)fields.Single(f => f.Name == "document_width_num").GetValue(dialog)).Value = width;
-            ((NumericUpDown)fields.Single(f => f.Name == "document_height_num").GetValue(dialog)).Value = height;
-            ((Button)fields.Single(f => f.Name == (accept ? "accept_btn" : "cancel_btn")).GetValue(dialog)).PerformClick();
+            object Field(string field) => typeof(newDocument).GetField(field, Private).GetValue(dialog);
+            ((TextBox)Field("document_name_txtbox")).Text = name;
+            ((NumericUpDown)Field("document_width_num")).Value = width;
+            ((NumericUpDown)Field("document_height_num")).Value = height;
+            ((Button)Field(accept ? "accept_btn" : "cancel_btn")).PerformClick();
             Application.DoEvents();
-            return dialog;
         }
 
         public TabControl Designs { get { return Get<TabControl>("document_sections_tabs"); } }
