@@ -64,10 +64,26 @@ namespace encase_XS.Tests
                 designer.Get<TextBox>("section_valuecond_txtbox").Text = "7";
                 Designer.Raise(designer.Get<ComboBox>("section_condition_cmbbox"), "OnLeave", EventArgs.Empty);
 
+                // The operator can be chosen after the field was cleared; the field stays as it was.
+                designer.Click("shortcut_addsection");
+                Designer.Raise(designer.Get<ComboBox>("section_condition_cmbbox"), "OnEnter", EventArgs.Empty);
+                designer.Get<ComboBox>("section_fieldcond_cmbbox").SelectedItem = "header.EAN8";
+                designer.Get<ComboBox>("section_fieldcond_cmbbox").SelectedIndex = -1;
+                designer.Get<ComboBox>("section_condition_cmbbox").SelectedIndex = 1;
+                designer.Get<TextBox>("section_valuecond_txtbox").Text = "9";
+                Designer.Raise(designer.Get<ComboBox>("section_condition_cmbbox"), "OnLeave", EventArgs.Empty);
+
                 string saved = designer.Save();
                 Assert.Contains("\t\t<section name=\"Cabecera\" width=\"320\" height=\"160\"", saved);
                 Assert.Contains("\t<if condition=\"equal\" resource1=\"header.LabelType\" value2=\"RESUME\">\n\t\t<section name=\"RESUME\"", saved);
                 Assert.Contains("\t<if condition=\"not equal\" resource1=\"header.EAN13\" value2=\"7\">\n\t\t<section name=\"Section 3\"", saved);
+                Assert.Contains("\t<if condition=\"equal\" resource1=\"header.EAN8\" value2=\"9\">\n\t\t<section name=\"Section 4\"", saved);
+
+                // Going back to the first design shows its own name, size and position limits.
+                designer.Designs.SelectedIndex = 0;
+                Assert.Equal("Cabecera", designer.Get<TextBox>("section_name_txtbox").Text);
+                Assert.Equal(40, designer.Get<NumericUpDown>("section_width_num").Value);
+                Assert.Equal(320, designer.Get<NumericUpDown>("widget_xpos_num").Maximum);
             }
         }
     }

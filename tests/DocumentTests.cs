@@ -54,5 +54,37 @@ namespace encase_XS.Tests
             designer.Click("salirToolStripMenuItem1");
             Assert.True(designer.Form.IsDisposed);
         }
+
+        /// <summary>
+        /// The modal message box and save dialog are answered from a timer that ticks inside their
+        /// loops: the question titled "Salir" with Yes, then the save dialog with Cancel.
+        /// </summary>
+        [Fact]
+        public void SalirWithChangesKeepsTheWindowWhenTheSaveIsCancelled()
+        {
+            using (var designer = new Designer())
+            {
+                designer.NewLabel("prueba", 50, 30);
+                var answers = new System.Collections.Generic.Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.Cancel });
+                var titles = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null || answers.Count == 0)
+                        return;
+                    titles.Add(dialog.Text);
+                    dialog.DialogResult = answers.Dequeue();
+                };
+                timer.Start();
+                designer.Click("salirToolStripMenuItem1");
+                timer.Dispose();
+
+                Assert.Equal(2, titles.Count);
+                Assert.Equal("Salir", titles[0]);
+                Assert.False(designer.Form.IsDisposed);
+                Assert.True(designer.Form.Visible);
+            }
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,7 +69,29 @@ namespace encase_XS.Tests
                 AssertSelected(designer, logo);
                 Designer.Raise(logo, "OnMouseUp", Designer.Mouse(MouseButtons.Right));
                 AssertSelected(designer);
+
+                // However often elements are added and selected, the frame paints and answers once.
+                designer.Click("add_label");
+                designer.DoubleClick(label);
+                Assert.Equal(1, Handlers(designer.Get<Control>("m_selectedBox"), "PaintEvent"));
+                Assert.Equal(1, Handlers(designer.Get<Control>("m_selectedBox"), "MouseUpEvent"));
+
+                // Ctrl adds an element to the selection without giving the others its text or size.
+                designer.Get<TextBox>("widget_text_txtbox").Text = "Hola";
+                designer.DoubleClick(logo, ctrl: true);
+                designer.DoubleClick(designer.Element("lbl_2"), ctrl: true);
+                Assert.Equal("Hola", label.Text);
+                Assert.Equal(96, label.Width);
             }
+        }
+
+        /// <summary>How many handlers a control's event has, by Mono's key for that event.</summary>
+        static int Handlers(Control control, string key)
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            var events = (EventHandlerList)typeof(Component).GetProperty("Events", Private).GetValue(control);
+            Delegate handler = events[typeof(Control).GetField(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)];
+            return handler == null ? 0 : handler.GetInvocationList().Length;
         }
 
         [Fact]
@@ -191,6 +215,39 @@ namespace encase_XS.Tests
             }
         }
 
+        /// <summary>
+        /// Font editors act on the labels and fields of a mixed selection only, and a field set to
+        /// header.Seal takes its id itself, leaving the pictures' ids alone.
+        /// </summary>
+        [Fact]
+        public void FontAndFieldEditorsTouchOnlyLabelsAndFields()
+        {
+            using (var designer = new Designer())
+            {
+                designer.NewLabel("prueba", 50, 30);
+                designer.Click("shortcut_addseal");
+                designer.Click("add_picture");
+                designer.Click("add_entry");
+                Control field = designer.Element("txt_1"), logo = designer.Element("pic_1");
+                // The new field is selected. Adding the logo offers the header fields; dropping it
+                // leaves the field alone with them.
+                designer.DoubleClick(logo, ctrl: true);
+                designer.DoubleClick(logo, ctrl: true);
+                designer.Get<ComboBox>("widget_field_cmbbx").SelectedItem = "header.Seal";
+
+                designer.DoubleClick(logo);
+                designer.DoubleClick(field, ctrl: true);
+                designer.Get<NumericUpDown>("widget_fontsize_num").Value = 20;
+                Designer.Raise(designer.Get<CheckBox>("widget_fontbold_chkbtn"), "OnClick", EventArgs.Empty);
+                Assert.True(field.Font.Bold);
+
+                string saved = designer.Save();
+                Assert.Contains("<item type=\"field\" resource=\"header.Seal\"", saved);
+                Assert.Contains(" font=\"Piboto Bold 20\" id=\"2\"></item>", saved);
+                Assert.Contains("<item type=\"seal\" id=\"1\" resource=\"header.Seal\"", saved);
+            }
+        }
+
         [Fact]
         public void PositionButtonsPutTheSelectionWhereTheDesignSizeSays()
         {
@@ -204,6 +261,15 @@ namespace encase_XS.Tests
                 AssertSelected(designer, label);
                 designer.Click("widget_posBL_btn");
                 Assert.Equal(new Point(5, 240 - label.Height), label.Location);
+                AssertSelected(designer, label);
+
+                // Moving right or down, the position editors follow the selection.
+                designer.Click("widget_posR_btn");
+                Assert.Equal(new Point(400 - label.Width, 120 - label.Height / 2), label.Location);
+                Assert.Equal(label.Left / 8m, designer.Get<NumericUpDown>("widget_xpos_num").Value);
+                designer.Click("widget_posBR_btn");
+                Assert.Equal(new Point(400 - label.Width, 240 - label.Height), label.Location);
+                Assert.Equal(label.Top / 8m, designer.Get<NumericUpDown>("widget_ypos_num").Value);
                 AssertSelected(designer, label);
             }
         }

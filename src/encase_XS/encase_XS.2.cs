@@ -90,9 +90,11 @@ namespace encase_XS {
 
 		// The new section selected changed the section parameters to show
 		private void Document_sections_tabs_Selected(object sender, TabControlEventArgs e) {
-			if (document_sections_tabs.SelectedIndex > 0) {
+			// A first tab is selected as it is added, before its section joins the list; the code
+			// that adds it shows that section itself.
+			if (document_sections_tabs.SelectedIndex >= 0 && document_sections_tabs.SelectedIndex < m_lstSections.Count) {
 				m_iItemSelected.Clear();
-				m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
+				m_selectedBox.Parent?.Controls.Remove(m_selectedBox);
 
 				if (m_lstLabels.Count > 0) {
 					for (int t = 0; t < m_lstLabels.Count; t++)
@@ -166,12 +168,12 @@ namespace encase_XS {
 			if (!m_bOpening) {
 				if (m_lstSections.Count > 0) {
 					m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
-					// A zero size is skipped so it does not set a maximum of 0 and pin every
-					// widget position at 0.
-					if (((Control)sender).Width != 0)
-						widget_xpos_num.Maximum = (decimal)((Control)sender).Width;
-					if (((Control)sender).Height != 0)
-						widget_ypos_num.Maximum = (decimal)((Control)sender).Height;
+					// The limits are the section's own size. A zero size is skipped so it does not
+					// set a maximum of 0 and pin every widget position at 0.
+					if (m_lstSections[document_sections_tabs.SelectedIndex].section.Width != 0)
+						widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+					if (m_lstSections[document_sections_tabs.SelectedIndex].section.Height != 0)
+						widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 				}
 			}
 		}
@@ -296,7 +298,7 @@ namespace encase_XS {
 			l_temp_pic_item.cond_value = l_strcondValue;
 
 			l_temp_pic_item.resource = p_strResource;
-			widget_field_cmbbx.SelectedItem = 2;
+			widget_field_cmbbx.SelectedItem = p_strResource;
 
 			m_lstPictures.Add(l_temp_pic_item);
 			// The widget must be added before Parent.Focus below, since Parent is null until then.
@@ -345,7 +347,7 @@ namespace encase_XS {
 			l_temp_seal_item.cond_value = l_strcondValue;
 
 			l_temp_seal_item.resource = p_strResource;
-			widget_field_cmbbx.SelectedItem = 7;
+			widget_field_cmbbx.SelectedItem = p_strResource;
 
 			m_lstPictures.Add(l_temp_seal_item);
 			m_lstSections[l_temp_seal_item.section_id].section.Controls.Add(l_temp_seal_item.widget);
@@ -497,7 +499,9 @@ namespace encase_XS {
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
 			// The frame takes the label's location and size so it sits exactly over it.
 			m_selectedBox.Location = l_temp_label_item.widget.Location;

@@ -173,7 +173,9 @@ namespace encase_XS
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
             m_selectedBox.Location = _item.widget.Location;
             m_selectedBox.Size = _item.widget.Size;
@@ -234,7 +236,7 @@ namespace encase_XS
 			}
 			_item.widget_id = _id + 1;
 
-			widget_field_cmbbx.SelectedItem = 2;
+			widget_field_cmbbx.SelectedItem = _item.resource;
 			
 			m_lstBoxes.Add(_item);
 			m_lstSections[_item.section_id].section.Controls.Add(_item.widget);
@@ -272,7 +274,9 @@ namespace encase_XS
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
 			m_selectedBox.Location = _item.widget.Location;
 			m_selectedBox.Size = _item.widget.Size;
@@ -328,7 +332,7 @@ namespace encase_XS
 
             _item.resource = "header.Logo";
 
-			widget_field_cmbbx.SelectedItem = 2;
+			widget_field_cmbbx.SelectedItem = _item.resource;
 			
 			m_lstPictures.Add(_item);
 			m_lstSections[_item.section_id].section.Controls.Add(_item.widget);
@@ -362,7 +366,9 @@ namespace encase_XS
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
             m_selectedBox.Location = _item.widget.Location;
             m_selectedBox.Size = _item.widget.Size;
@@ -423,7 +429,7 @@ namespace encase_XS
 
 			_item.resource = "header.Seal";
 
-			widget_field_cmbbx.SelectedItem = 7;
+			widget_field_cmbbx.SelectedItem = _item.resource;
 
 			m_lstPictures.Add(_item);
 			m_lstSections[_item.section_id].section.Controls.Add(_item.widget);
@@ -458,7 +464,9 @@ namespace encase_XS
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
 			m_selectedBox.Location = _item.widget.Location;
 			m_selectedBox.Size = _item.widget.Size;
@@ -521,7 +529,7 @@ namespace encase_XS
 			// line above.
 			_item.resource = "header." + widget_codebar_cmbbx.SelectedItem.ToString().ToUpper();
 
-			widget_field_cmbbx.SelectedItem = widget_codebar_cmbbx.SelectedIndex + 2;
+			widget_field_cmbbx.SelectedItem = _item.resource;
 
 			m_lstPictures.Add(_item);
 			m_lstSections[_item.section_id].section.Controls.Add(_item.widget);
@@ -559,10 +567,13 @@ namespace encase_XS
 			m_selectedBox.Name = "SelBox";
 			m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			m_selectedBox.BackColor = Color.Transparent;
+			m_selectedBox.Paint -= DrawBox_paint;
 			m_selectedBox.Paint += DrawBox_paint;
+			m_selectedBox.MouseUp -= DragControl_MouseUp;
 			m_selectedBox.MouseUp += DragControl_MouseUp;
 			m_selectedBox.Location = _item.widget.Location;
 			m_selectedBox.Size = _item.widget.Size;
+			_item.widget.ForeColor = Color.FromArgb(255, 6, 128, 35);
 			m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
 
 			m_bIgnoreChange = true;
@@ -575,11 +586,11 @@ namespace encase_XS
 
 		/// <summary>
 		/// Gives every selected element the same width and refits the selection frame around them.
-		/// Nothing happens while m_bMoused is set.
+		/// Nothing happens while m_bMoused or m_bIgnoreChange is set.
 		/// </summary>
 		private void Widget_sizeWidth_num_ValueChanged(object sender, EventArgs e)
 		{
-			if (m_bMoused)
+			if (m_bMoused || m_bIgnoreChange)
 				return;
 
 			Control widget = (Control)sender;
@@ -627,7 +638,7 @@ namespace encase_XS
 		/// </summary>
 		private void Widget_sizeHeight_num_ValueChanged(object sender, EventArgs e)
 		{
-			if (m_bMoused)
+			if (m_bMoused || m_bIgnoreChange)
 				return;
 
 			Control widget = (Control)sender;

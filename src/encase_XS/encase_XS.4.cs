@@ -104,7 +104,7 @@ namespace encase_XS
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 // Only plain labels take free text here. Data-field labels get their text from the
                 // field combo.
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl) {
                         m_lstLabels[m_iItemSelected[i].idx].widget.Text = widget_text_txtbox.Text;
                         m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1); m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
@@ -116,6 +116,8 @@ namespace encase_XS
 		private void Widget_fontbold_chkbtn_Clicked(object sender, EventArgs e)
 		{
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
+                // Only labels and fields have a font; pictures and boxes in the selection are skipped.
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontbold_chkbtn.Checked) {
                     // Italic is cleared before the bold font is applied. If that uncheck leads to
                     // a Regular font being written, the Bold set next is what remains.
@@ -134,7 +136,10 @@ namespace encase_XS
 
 		private void Widget_fontitalic_chkbtn_CheckedChanged(object sender, EventArgs e)
 		{
+            if (m_bIgnoreChange)
+                return;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontitalic_chkbtn.Checked) {
                     // Bold is cleared before the italic font is applied, so an uncheck that writes
                     // Regular is overwritten by the Italic set next.
@@ -156,6 +161,7 @@ namespace encase_XS
         private void Widget_fontitalic_chkbtn_Clicked(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontitalic_chkbtn.Checked) {
                     widget_fontbold_chkbtn.Checked = false;
                     m_lstLabels[m_iItemSelected[i].idx].widget.Font = new Font(m_lstLabels[m_iItemSelected[i].idx].widget.Font, FontStyle.Italic);
@@ -175,7 +181,7 @@ namespace encase_XS
 		{
             int sizeInt = Convert.ToInt32(widget_fontsize_num.Value);
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         label.font_size = Convert.ToInt32(widget_fontsize_num.Value);
@@ -193,8 +199,8 @@ namespace encase_XS
                         m_lstLabels[m_iItemSelected[i].idx] = label;
                         label.widget.Refresh();
                         label.widget.Update();
+                        m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1); m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
                     }
-                    m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1); m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
                 }
             }
 		}
@@ -202,7 +208,7 @@ namespace encase_XS
         private void Widget_font_cmbbox_SelectedIndexChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         label.font = widget_font_cmbbox.SelectedItem.ToString();
@@ -218,7 +224,7 @@ namespace encase_XS
         private void Widget_align_chkbtn_CheckedChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         // If more than one alignment button is checked, the last test wins: right
                         // over center over left.
@@ -241,7 +247,7 @@ namespace encase_XS
         private void Widget_field_cmbbx_SelectedIndexChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.txtbox) {
                         // For data-field labels, the shown text is the chosen field's name.
                         m_lstLabels[m_iItemSelected[i].idx].widget.ResetText();
@@ -253,7 +259,7 @@ namespace encase_XS
                         // Descriptions draw ids from their own counter, separate from the header
                         // counter.
                         if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "line.Description") { ctrIdDescription++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdDescription; ; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdDescription); }
-                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Seal") { ctrIdSeal++; picture_item pct = m_lstPictures[m_iItemSelected[i].idx]; pct.widget_id = ctrIdSeal; ; m_lstPictures[m_iItemSelected[i].idx] = pct; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdSeal); }
+                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Seal") { ctrIdSeal++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdSeal; ; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdSeal); }
                     }
                     // For pictures, the chosen field becomes the image resource.
                     if (m_iItemSelected[i].type == types_items.picture) { picture_item pct = m_lstPictures[m_iItemSelected[i].idx]; pct.resource = widget_field_cmbbx.SelectedItem.ToString(); m_lstPictures[m_iItemSelected[i].idx] = pct; }
@@ -265,7 +271,7 @@ namespace encase_XS
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++)
             {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.picture) {
                         picture_item pic = m_lstPictures[m_iItemSelected[i].idx];
                         // The index is cast straight to types_pictures, so the combo's item order
@@ -298,7 +304,7 @@ namespace encase_XS
 		{
             for (int i = 0; i < m_iItemSelected.Count(); i++)
             {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.picture) {
                         // Only barcode pictures take a barcode type; other pictures are left
                         // alone.
@@ -322,8 +328,9 @@ namespace encase_XS
 		private void Widget_orientation_cmbbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                // Only m_bMoused gates this handler, so it also runs while m_bOpening is set.
-                if (!m_bMoused) {
+                // Only m_bMoused and m_bIgnoreChange gate this handler, so it also runs while
+                // m_bOpening is set.
+                if (!m_bMoused && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         switch (widget_condition_cmbbox.SelectedIndex) {
@@ -348,7 +355,7 @@ namespace encase_XS
         private void Widget_id_txtbox_ValueChanged(object sender, EventArgs e)
 		{
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     // Only data-field labels (txtbox) and pictures take an id. Plain labels keep
                     // theirs.
                     if (m_iItemSelected[i].type == types_items.txtbox) {
@@ -371,7 +378,7 @@ namespace encase_XS
         private void Widget_condition_cmbbox_SelectedIndexChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         // Index 0 means no condition and disables it, 1 is equal and 2 is not
@@ -411,7 +418,7 @@ namespace encase_XS
         private void Widget_fieldcond_cmbbox_SelectedIndexChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         label.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
@@ -432,7 +439,7 @@ namespace encase_XS
         private void Widget_valuecond_txtbox_TextChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                if (!m_bMoused && !m_bOpening) {
+                if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
                         label.cond_value = widget_valuecond_txtbox.Text;
@@ -466,7 +473,8 @@ namespace encase_XS
                 // Same mapping as for widgets: index 0 disables the condition, 1 is equal, 2 is
                 // not equal.
                 section.cond_enable = (section_condition_cmbbox.SelectedIndex == 0) ? false : true;
-                section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
+                // With no field selected, the stored resource stays as it was.
+                if (section_fieldcond_cmbbox.SelectedItem != null) section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 switch (section_condition_cmbbox.SelectedIndex) {
                     case 0: section.condition = "none"; break;
                     case 1: section.condition = "equal"; break;

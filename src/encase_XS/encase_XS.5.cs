@@ -94,6 +94,7 @@ namespace encase_XS
                 }
             }
             m_iItemSelected.Clear();
+            m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
 
             // With nothing selected, the property editors are disabled.
             widget_width_num.Enabled = false;
@@ -164,6 +165,10 @@ namespace encase_XS
                 }
                 if (addItem)
                 {
+                    // The editors below are filled with the clicked element's settings; while
+                    // m_bIgnoreChange is set, their handlers leave the elements already selected
+                    // as they are.
+                    m_bIgnoreChange = true;
                     // Without m_bControl, a click replaces the selection: every old entry goes
                     // back to black and the selection box is taken off. With m_bControl set, the
                     // clicked element is added to the existing selection.
@@ -277,7 +282,7 @@ namespace encase_XS
                         // stored value leaves it showing the previous element's setting.
                         if ((m_lstLabels[eItem.idx].orientation == "horizontal") || (m_lstLabels[eItem.idx].orientation == "Horizontal"))
                             widget_orientation_cmbbox.SelectedIndex = 0;
-                        else if ((m_lstLabels[eItem.idx].orientation == "vertical") || (m_lstLabels[eItem.idx].orientation == "Vorizontal"))
+                        else if ((m_lstLabels[eItem.idx].orientation == "vertical") || (m_lstLabels[eItem.idx].orientation == "Vertical"))
                             widget_orientation_cmbbox.SelectedIndex = 1;
 
                         widget_fontbold_chkbtn.Checked = lblWidget.Font.Bold;
@@ -351,7 +356,7 @@ namespace encase_XS
 
                         if ((m_lstLabels[eItem.idx].orientation == "horizontal") || (m_lstLabels[eItem.idx].orientation == "Horizontal"))
                             widget_orientation_cmbbox.SelectedIndex = 0;
-                        else if ((m_lstLabels[eItem.idx].orientation == "vertical") || (m_lstLabels[eItem.idx].orientation == "Vorizontal"))
+                        else if ((m_lstLabels[eItem.idx].orientation == "vertical") || (m_lstLabels[eItem.idx].orientation == "Vertical"))
                             widget_orientation_cmbbox.SelectedIndex = 1;
 
                         widget_alignleft_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopLeft) ? true : false;
@@ -448,7 +453,7 @@ namespace encase_XS
                             {
                                 widget_orientation_cmbbox.SelectedIndex = 0;
                             }
-                            else if ((m_lstPictures[eItem.idx].orientation == "vertical") || (m_lstPictures[eItem.idx].orientation == "Vorizontal"))
+                            else if ((m_lstPictures[eItem.idx].orientation == "vertical") || (m_lstPictures[eItem.idx].orientation == "Vertical"))
                                 widget_orientation_cmbbox.SelectedIndex = 1;
 
                             widget_width_num.Value = picWidget.Size.Width / 8;
@@ -561,15 +566,19 @@ namespace encase_XS
                     m_selectedBox.Name = "SelBox";
                     m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
                     m_selectedBox.BackColor = Color.Transparent;
+                    // Unsubscribed first, so each handler stays attached once however often
+                    // elements are selected.
+                    m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
                     m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
+                    m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
                     m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
                     m_selectedBox.Location = new Point(left, top);
                     m_selectedBox.Size = new Size(right - left, bottom - top);
                     m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
 
-                    // m_bIgnoreChange is true only while the position boxes are set from code,
-                    // here and at 579. Code that reads it can tell these changes apart from user
-                    // edits.
+                    // m_bIgnoreChange stays true while the editors are set from code, up to the
+                    // position boxes here. Code that reads it can tell these changes apart from
+                    // user edits.
                     m_bIgnoreChange = true;
                     // Positions use decimal division, so a left of 165 px shows as 20.625, not 20.
                     widget_xpos_num.Value = Convert.ToDecimal(left) / 8;

@@ -71,7 +71,10 @@ namespace encase_XS
                                     line = true;
                             
                             if (line == true)
+                            {
+                                b1.Dispose();
                                 b1 = new SolidBrush(Color.FromArgb(255, 6, 128, 35));//Green);
+                            }
                             
                             // Alpha 0 makes the fill invisible, so only the outline shows.
                             Brush b2 = new SolidBrush(Color.FromArgb(0, 0, 0, 0));
@@ -80,6 +83,7 @@ namespace encase_XS
                             Rectangle rect = new Rectangle(0, 0, ctrl.Width, ctrl.Height);
                             g.FillRectangle(b2, rect);
                             g.DrawRectangle(p, rect);
+                            p.Dispose(); b1.Dispose(); b2.Dispose();
                             break;
                         }
                     }
@@ -93,6 +97,7 @@ namespace encase_XS
                     Rectangle rect = new Rectangle(0, 0, ctrl.Width, ctrl.Height);
                     g.FillRectangle(b2, rect);
                     g.DrawRectangle(p, rect);
+                    p.Dispose(); b1.Dispose(); b2.Dispose();
                 }
             }
             else
@@ -105,6 +110,7 @@ namespace encase_XS
                 // one keeps the right and bottom edges inside the control.
                 Rectangle rect = new Rectangle(0, 0, ctrl.Width-1, ctrl.Height-1);
                 g.DrawRectangle(p, rect);
+                p.Dispose(); b1.Dispose();
             }
         }
 
@@ -203,7 +209,7 @@ namespace encase_XS
             if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Left ||  e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
                 // 9000 starts above any position, so the minimum over the moved items replaces it.
-                // If nothing moved, it stays 9000 and is clamped to the editor maxima below.
+                // If nothing moved, it stays 9000 and the frame and editors are left as they are.
                 int x1 = 9000;
                 int y1 = 9000;
 
@@ -244,9 +250,9 @@ namespace encase_XS
                     }
                 }
 
-                // The selection frame follows every key press by one pixel whenever something is
-                // selected.
-                if (m_iItemSelected.Count() > 0)
+                // The selection frame follows the key press by one pixel whenever a selected item
+                // moved.
+                if (x1 != 9000)
                 {
                     if (e.KeyCode == Keys.Right)
                         m_selectedBox.Location = new Point(m_selectedBox.Location.X + 1, m_selectedBox.Location.Y);
@@ -333,7 +339,7 @@ namespace encase_XS
                 // height are those values times 8. For example, 50.9 gives page_width 50 and width
                 // 407, since 50.9 × 8 = 407.2.
                 writer.WriteLine("<report page_orientation=\"" + orientation + "\" page_width=\"" + Convert.ToString(Decimal.Truncate(document_width_num.Value)) +
-                "\" page_height=\"" + Convert.ToString(Decimal.Truncate(document_height_num.Value)) + "\" type=\"label\" name=\"" + document_name_txtbox.Text + "\" page=\"Custom\" width=\"" +
+                "\" page_height=\"" + Convert.ToString(Decimal.Truncate(document_height_num.Value)) + "\" type=\"label\" name=\"" + System.Security.SecurityElement.Escape(document_name_txtbox.Text) + "\" page=\"Custom\" width=\"" +
                 Convert.ToString(Decimal.Truncate(document_width_num.Value * 8)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(document_height_num.Value * 8)) +
                 "\" left_margin=\"0\" version=\"1\" units=\"pixels\" auto_offset=\"1\">");
 
@@ -342,10 +348,10 @@ namespace encase_XS
                 for (int i = 0; i < m_lstSections.Count(); i++)
                 {
                     if (m_lstSections[i].cond_enable == true)
-                        writer.WriteLine("\t<if condition=\"" + m_lstSections[i].condition + "\" resource1=\"" + m_lstSections[i].cond_resource + "\" value2=\"" + m_lstSections[i].cond_value + "\">");
+                        writer.WriteLine("\t<if condition=\"" + m_lstSections[i].condition + "\" resource1=\"" + m_lstSections[i].cond_resource + "\" value2=\"" + System.Security.SecurityElement.Escape(m_lstSections[i].cond_value) + "\">");
                     // Size is the section's own panel in pixels. Position is read from the section
                     // editors' current values for every section, scaled by 8 and truncated.
-                    writer.WriteLine("\t\t<section name=\"" + m_lstTabsSections[i].Text + "\" width=\"" + Convert.ToString(m_lstSections[i].section.Width) +
+                    writer.WriteLine("\t\t<section name=\"" + System.Security.SecurityElement.Escape(m_lstTabsSections[i].Text) + "\" width=\"" + Convert.ToString(m_lstSections[i].section.Width) +
                         "\" height=\"" + Convert.ToString(m_lstSections[i].section.Height) + "\" x=\"" + Convert.ToString(Decimal.Truncate(section_xpos_num.Value * 8)) +
                         "\" y=\"" + Convert.ToString(Decimal.Truncate(section_ypos_num.Value * 8)) + "\">");
                     //zone text
@@ -369,7 +375,7 @@ namespace encase_XS
                             // A conditional item sits inside its own if element, one tab deeper.
                             if (m_lstLabels[j].cond_enable == true)
                             {
-                                writer.WriteLine("\t\t\t<if condition=\"" + m_lstLabels[j].condition + "\" resource1=\"" + m_lstLabels[j].cond_resource + "\" value2=\"" + m_lstLabels[j].cond_value + "\">");
+                                writer.WriteLine("\t\t\t<if condition=\"" + m_lstLabels[j].condition + "\" resource1=\"" + m_lstLabels[j].cond_resource + "\" value2=\"" + System.Security.SecurityElement.Escape(m_lstLabels[j].cond_value) + "\">");
                                 // A label writes its text as element content. A field writes its
                                 // text as the resource attribute and adds id only when id is not
                                 // -1. The font string is the name plus " Bold" or " Italic" (Bold
@@ -378,7 +384,7 @@ namespace encase_XS
                                     writer.WriteLine("\t\t\t\t<item type=\"label\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
                                         "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
                                         "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
-                                        "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + m_lstLabels[j].widget.Text
+                                        "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + System.Security.SecurityElement.Escape(m_lstLabels[j].widget.Text)
                                         + "</item>");
                                 else if (m_lstLabels[j].type == types_items.txtbox)
                                     writer.WriteLine("\t\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
@@ -395,7 +401,7 @@ namespace encase_XS
                                     writer.WriteLine("\t\t\t<item type=\"label\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
                                         "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
                                         "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
-                                        "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + m_lstLabels[j].widget.Text
+                                        "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + System.Security.SecurityElement.Escape(m_lstLabels[j].widget.Text)
                                         + "</item>");
                                 else if (m_lstLabels[j].type == types_items.txtbox)
                                     writer.WriteLine("\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
@@ -415,7 +421,7 @@ namespace encase_XS
                         {
                             if (m_lstBoxes[k].cond_enable == true)
                             {
-                                writer.WriteLine("\t\t\t<if condition=\"" + m_lstBoxes[k].condition + "\" resource1=\"" + m_lstBoxes[k].cond_resource + "\" value2=\"" + m_lstBoxes[k].cond_value + "\">");
+                                writer.WriteLine("\t\t\t<if condition=\"" + m_lstBoxes[k].condition + "\" resource1=\"" + m_lstBoxes[k].cond_resource + "\" value2=\"" + System.Security.SecurityElement.Escape(m_lstBoxes[k].cond_value) + "\">");
                                 writer.WriteLine("\t\t\t\t<item type=\"shape\" x=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.X)) +
                                     "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.Y)) + "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Width)) + "\" height=\"" +
                                     Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Height)) + "\" line_width=\"" + Decimal.Truncate(m_lstBoxes[k].line_width) + "\"></item>");
@@ -452,7 +458,7 @@ namespace encase_XS
                                 
                                     if (m_lstPictures[j].cond_enable == true)
                                     {
-                                        writer.WriteLine("\t\t\t<if condition=\"" + m_lstPictures[j].condition + "\" resource1=\"" + m_lstPictures[j].cond_resource + "\" value2=\"" + m_lstPictures[j].cond_value + "\">");
+                                        writer.WriteLine("\t\t\t<if condition=\"" + m_lstPictures[j].condition + "\" resource1=\"" + m_lstPictures[j].cond_resource + "\" value2=\"" + System.Security.SecurityElement.Escape(m_lstPictures[j].cond_value) + "\">");
                                         // id is written only when widget_id is not -1.
                                         // barcode_type and orientation are written only for
                                         // barcodes.

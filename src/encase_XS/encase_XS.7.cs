@@ -22,6 +22,7 @@ namespace encase_XS {
                 m_lstLabels.Clear();
                 m_lstBoxes.Clear();
                 m_lstPictures.Clear();
+                m_iItemSelected.Clear();
                 document_sections_tabs.Controls.Clear();
                 l_showDocument = openFileDialog1.FileName;
                 // Only the part after the last backslash is shown, so dir\a.txt shows as a.txt.
@@ -45,6 +46,8 @@ namespace encase_XS {
                 string widget_valuecond_val = "";
                 bool widget_if = false;
 
+                // A line that cannot be read still closes the file and ends the opening state.
+                try {
                 while (!sr.EndOfStream){
                     line = sr.ReadLine();
                     if (line == "")
@@ -97,7 +100,7 @@ namespace encase_XS {
                             } else if (att == "type")
                                         continue;
                                     else if (att == "name")
-                                document_name_config = val;
+                                document_name_config = System.Net.WebUtility.HtmlDecode(val);
                                     else if (att == "page")
                                         continue;
                                         else if (att == "width")
@@ -147,7 +150,7 @@ namespace encase_XS {
                                 widget_condition_val = val;
                             }
                             else if (att == "value2") {
-                                widget_valuecond_val = val;
+                                widget_valuecond_val = System.Net.WebUtility.HtmlDecode(val);
                             }
                         }
                         widget_if = true;
@@ -169,7 +172,7 @@ namespace encase_XS {
                             att = line.Substring(start_pos, eidx - start_pos - 1);
                             val = line.Substring(id, end_pos - id - 1);
                             if (att == "name") {
-                                name = val;
+                                name = System.Net.WebUtility.HtmlDecode(val);
                             }
                             else if (att == "width") {
                                 section_width = Convert.ToInt32(val);
@@ -302,7 +305,7 @@ namespace encase_XS {
                             string value = "";
                             start_pos = line.IndexOf('>') + 1;
                             end_idx = line.IndexOf('<', start_pos);   
-                            value = line.Substring(start_pos,end_idx-start_pos);
+                            value = System.Net.WebUtility.HtmlDecode(line.Substring(start_pos,end_idx-start_pos));
                             NewLabel(value, alignment, font, width, height, widget_xpos, widget_ypos, widget_if, widget_fieldcond_val, widget_condition_val, widget_valuecond_val);
                         }
                         else if(type == "field"){
@@ -328,11 +331,13 @@ namespace encase_XS {
                         widget_if = false;
                     }
                 }
+                } finally {
                 m_bOpening = false;
+                sr.Close();
+                }
                 widget_fieldcond_cmbbox.Enabled=true;
                 widget_condition_cmbbox.Enabled=true;
                 widget_valuecond_txtbox.Enabled=true;
-                sr.Close();
                 shortcut_addsection.Enabled = true;
                 shortcut_removesection.Enabled = true;
                 shortcut_addlabel.Enabled = true;
@@ -356,8 +361,10 @@ namespace encase_XS {
                 widget_fieldcond_cmbbox.Enabled=true;
                 widget_valuecond_txtbox.Enabled=true;
 
-                // At least one section must have been loaded and a tab selected. With none,
-                // SelectedIndex is -1 and indexing the list throws.
+                // A file without sections gets one design of the page size, as a new document has,
+                // so a tab is selected and the list can be indexed.
+                if (m_lstSections.Count == 0)
+                    NewSection(Convert.ToInt32(document_width_num.Value * 8), Convert.ToInt32(document_height_num.Value * 8), 0, 0, "Design 1");
                 widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
                 widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
                 m_saveControl = true;
@@ -463,6 +470,8 @@ namespace encase_XS {
             new_xpos = l_left_pos - 5;
             new_ypos = widget_old_ypos - section_old_ypos;
 
+            // The top shown is taken again from the moved items.
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;
@@ -517,6 +526,9 @@ namespace encase_XS {
             // down 40.
             new_ypos = l_bot_pos - widget_height;
 
+            // The bounds shown are taken again from the moved items.
+            l_left_pos = 9000;
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++){
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;
@@ -569,6 +581,9 @@ namespace encase_XS {
             new_xpos = widget_width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width/2;
             new_ypos = l_top_pos - 5;
 
+            // The bounds shown are taken again from the moved items.
+            l_left_pos = 9000;
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;
@@ -588,7 +603,7 @@ namespace encase_XS {
             m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width + 1, m_selectedBox.Size.Height + 1);
             m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
             m_bIgnoreChange = true;
-            widget_xpos_num.Value = Convert.ToDecimal(5) / 8;
+            widget_xpos_num.Value = Convert.ToDecimal(l_left_pos) / 8;
             widget_ypos_num.Value = Convert.ToDecimal(l_top_pos) / 8;
             m_bIgnoreChange = false;
         }
@@ -625,6 +640,9 @@ namespace encase_XS {
             widget_ysize = (l_bot_pos + l_top_pos) / 2;
             new_ypos = widget_ysize - m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 2;
 
+            // The bounds shown are taken again from the moved items.
+            l_left_pos = 9000;
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;
@@ -680,6 +698,9 @@ namespace encase_XS {
             widget_height = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
             new_ypos = l_bot_pos - widget_height;
             
+            // The bounds shown are taken again from the moved items.
+            l_left_pos = 9000;
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;
@@ -732,6 +753,9 @@ namespace encase_XS {
             new_xpos = l_right_pos - widget_width;
             new_ypos = l_top_pos - 5;
 
+            // The bounds shown are taken again from the moved items.
+            l_left_pos = 9000;
+            l_top_pos = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     control = m_lstLabels[m_iItemSelected[i].idx].widget;

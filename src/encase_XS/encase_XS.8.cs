@@ -37,6 +37,8 @@ namespace encase_XS {
             // Aligns the group's vertical centre with the section's; e.g. top 100, bottom 300 and
             // height 500 give 200 - 250 = -50, so every item moves 50 down.
             iDesplacement=iRefCenter-iSectionCenter;
+            // The bounds shown are taken again from the moved items.
+            iLeft = 9000; iTop = 9000;
             for (int i=0; i< m_iItemSelected.Count();i++) {
                 if((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) c=m_lstLabels[m_iItemSelected[i].idx].widget;
                 else if(m_iItemSelected[i].type == types_items.picture) c=m_lstPictures[m_iItemSelected[i].idx].widget;
@@ -195,6 +197,8 @@ namespace encase_XS {
             // 400 on a 600 by 500 section give 50 and -100, so items move 50 left and 100 down.
             iDesplacementX = iRight - iNumSectionWidth;
             iDesplacementY = iBottom - iNumSectionHeigth;
+            // The bounds shown are taken again from the moved items.
+            iLeft = 9000; iTop = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) c = m_lstLabels[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.picture) c = m_lstPictures[m_iItemSelected[i].idx].widget;
@@ -219,13 +223,14 @@ namespace encase_XS {
 
         private void encase_XS_Closing(object sender, FormClosingEventArgs e){
             // Closing asks only when m_saveControl is set; a Yes opens the save dialog prefilled
-            // with the name in showFile.
+            // with the name in showFile, and cancelling that dialog keeps the window open.
             if(m_saveControl)
             {
                 if(MessageBox.Show(Strings.Hay_cambios, Strings.Salir, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     saveFileDialog1.FileName = showFile.Text;
-                    saveFileDialog1.ShowDialog();
+                    if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                        e.Cancel = true;
                 }
             }
         }

@@ -577,7 +577,7 @@ namespace encase_XS
             shpItem.cond_value = l_strcondValue;
           
             shpItem.widget_id = p_iID;
-            widget_field_cmbbx.SelectedItem = 2;
+            widget_field_cmbbx.SelectedItem = shpItem.resource;
             m_lstBoxes.Add(shpItem);
             m_lstSections[shpItem.section_id].section.Controls.Add(shpItem.widget);
             widget_width_num.Enabled = true;
@@ -619,7 +619,7 @@ namespace encase_XS
             picItem.widget.MouseDoubleClick += new MouseEventHandler(Widget_selected_Click);
             picItem.widget.MouseUp += new MouseEventHandler(DragControl_MouseUp);
             picItem.widget.MouseLeave += new EventHandler(DragControl_MouseLeave);
-            picItem.widget.Size = new System.Drawing.Size(224, 120);
+            picItem.widget.Size = new System.Drawing.Size(p_iWidth, p_iHeight);
             picItem.pic_type = types_pictures.barcode;
             picItem.alignment = p_strAlignment;
             picItem.orientation = p_strOrientation;
@@ -631,7 +631,7 @@ namespace encase_XS
 
             picItem.barcode_type = p_strType;
             picItem.resource = p_strResource;
-            widget_field_cmbbx.SelectedItem = widget_codebar_cmbbx.SelectedIndex + 2;
+            widget_field_cmbbx.SelectedItem = picItem.resource;
             m_lstPicture.Add(picItem);
             m_lstSections[picItem.section_id].section.Controls.Add(picItem.widget);
             widget_width_num.Enabled = true;
