@@ -270,10 +270,6 @@ namespace encase_XS
 
                     // The flag stays true only while the position editors are written from code.
                     m_bIgnoreChange = true;
-                    if (x1 > widget_xpos_num.Maximum)
-                        x1 = Convert.ToInt32(widget_xpos_num.Maximum);
-                    if (y1 > widget_ypos_num.Maximum)
-                        y1 = Convert.ToInt32(widget_ypos_num.Maximum);
                     // Editors show positions in units of 8 pixels. For example, x1 = 80 shows 10,
                     // and x1 = 84 shows 10.5.
                     widget_xpos_num.Value = Convert.ToDecimal(x1)/8;
