@@ -89,6 +89,9 @@ namespace encase_XS
             public string cond_resource;
             public string cond_value;
         }
+        /// <summary>
+        /// Selection entry: type picks the item list, idx indexes into it.
+        /// </summary>
         private struct item_selected
         {
             public types_items type;
