@@ -2,7 +2,6 @@ namespace encase_XS {
     using System;
     using System.IO; 
     using System.Linq;
-    using System.Drawing;
     using System.Windows.Forms;
 
     public partial class encase_XS : Form {

@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace encase_XS
 {

@@ -1,15 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Xml.XPath;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Web.Script.Serialization;
 
 namespace encase_XS
 {
