@@ -611,8 +611,7 @@ namespace encase_XS
 				// The control counts in steps of 8 pixels, so a value of 12.5 gives 100 pixels.
 				// Convert.ToInt32 rounds a decimal midpoint to the even integer. Only the width
 				// changes; height and location stay as they are.
-				var _size = new Size(Convert.ToInt32(widget_width_num.Value * 8), widget.Size.Height);
-				widget.Size = _size;
+				widget.Size = new Size(Convert.ToInt32(widget_width_num.Value * 8), widget.Size.Height);
 
 				if (widget.Location.X < _xmin)
 					_xmin = widget.Location.X;
@@ -653,8 +652,7 @@ namespace encase_XS
 				else if (m_iItemSelected[i].type == types_items.box)
 					widget = m_lstBoxes[m_iItemSelected[i].idx].widget;
 
-				var _size = new Size(widget.Size.Width, Convert.ToInt32(widget_height_num.Value * 8));
-				widget.Size = _size;
+				widget.Size = new Size(widget.Size.Width, Convert.ToInt32(widget_height_num.Value * 8));
 
 				if (widget.Location.X < _xmin)
 					_xmin = widget.Location.X;

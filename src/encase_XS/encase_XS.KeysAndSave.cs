@@ -18,9 +18,6 @@ namespace encase_XS
             m_bMoused = true;
             Control dragCtrl = (Control)sender;
 
-            int pWidth = Decimal.ToInt32(this.section_width_num.Value);
-            int pHeight = Decimal.ToInt32(this.section_height_num.Value);
-
             if (e.Button == MouseButtons.Left)
             {
                 dragCtrl.BringToFront();
@@ -283,7 +280,6 @@ namespace encase_XS
 
         private void KeyUnPressed(object sender, KeyEventArgs e)
         {
-            Control ctrl = (Control)sender;
             if (e.KeyCode == Keys.ControlKey)
             {
                 m_bControl = false;

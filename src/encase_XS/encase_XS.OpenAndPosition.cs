@@ -18,14 +18,12 @@ namespace encase_XS {
                 m_lstSections.Clear();
                 m_lstTabsSections.Clear();
                 m_lstLabels.Clear();
-                m_lstLabels.Clear();
                 m_lstBoxes.Clear();
                 m_lstPictures.Clear();
                 m_iItemSelected.Clear();
                 document_sections_tabs.Controls.Clear();
-                l_showDocument = openFileDialog1.FileName;
                 // Only the part after the last backslash is shown, so dir\a.txt shows as a.txt.
-                string[] l_aux = l_showDocument.Split('\\');
+                string[] l_aux = openFileDialog1.FileName.Split('\\');
                 showFile.Text = l_aux[l_aux.Length - 1];
 
                 string line;
@@ -301,10 +299,9 @@ namespace encase_XS {
                         // text cannot span lines or contain '<'. An item whose type matches none
                         // of these branches adds nothing.
                         if(type == "label") {
-                            string value = "";
                             start_pos = line.IndexOf('>') + 1;
                             end_idx = line.IndexOf('<', start_pos);   
-                            value = System.Net.WebUtility.HtmlDecode(line.Substring(start_pos,end_idx-start_pos));
+                            string value = System.Net.WebUtility.HtmlDecode(line.Substring(start_pos,end_idx-start_pos));
                             NewLabel(value, alignment, font, width, height, widget_xpos, widget_ypos, widget_if, widget_fieldcond_val, widget_condition_val, widget_valuecond_val);
                         }
                         else if(type == "field"){

@@ -171,8 +171,8 @@ namespace encase_XS {
         /// offsets differ.
         /// </summary>
         private void Widget_posBR_btn_Click(object sender, EventArgs e) {
-            int iLeft = 9000, iRight = 0, iRefCenter;
-            int iTop = 9000, iBottom = 0, iRefMiddle;
+            int iLeft = 9000, iRight = 0;
+            int iTop = 9000, iBottom = 0;
             int iNumSectionWidth, iNumSectionHeigth;
             int iDesplacementX, iDesplacementY;
 
@@ -187,10 +187,7 @@ namespace encase_XS {
                 if (c.Location.Y < iTop) iTop = c.Location.Y;
                 if ((c.Location.Y + c.Size.Height) > iBottom) iBottom = c.Location.Y + c.Size.Height;
             }
-            iRefCenter = (iRight + iLeft) / 2;
             iNumSectionWidth = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-
-            iRefMiddle = (iBottom + iTop) / 2;
             iNumSectionHeigth = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 
             // Puts the group's bottom-right corner on the section's; e.g. iRight 650 and iBottom

@@ -16,7 +16,6 @@ namespace encase_XS
             Control widget = (Control)sender;
             // minX starts at 9000 as a ceiling that any widget further left lowers.
             decimal minX = 9000;
-            decimal maxX = 0;
             decimal distance = 0;
             decimal valDistance = 0;
 
@@ -28,7 +27,6 @@ namespace encase_XS
                     else if (m_iItemSelected[i].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[i].idx].widget;
                     if (widget.Location.X < minX) minX = widget.Location.X;
-                    if (widget.Location.X + widget.Size.Width > maxX) maxX = widget.Location.X + widget.Size.Width;
                 }
 
                 // The spin box counts in steps of 8 pixels. valDistance is how far the leftmost
@@ -64,7 +62,6 @@ namespace encase_XS
 		{
             Control widget = (Control)sender;
             decimal minY = 9000;
-            decimal maxY = 0;
             decimal distance = 0;
             decimal valDistance = 0;
 
@@ -74,7 +71,6 @@ namespace encase_XS
                     else if (m_iItemSelected[i].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[i].idx].widget;
                     if (widget.Location.Y < minY) minY = widget.Location.Y;
-                    if (widget.Location.Y + widget.Size.Height > maxY) maxY = widget.Location.Y + widget.Size.Height;
                 }
 
                 // Same 8-pixel steps as the X handler, applied to the top edge. Example: topmost Y
@@ -177,7 +173,6 @@ namespace encase_XS
         /// </summary>
         private void Widget_fontsize_num_ValueChanged(object sender, EventArgs e)
 		{
-            int sizeInt = Convert.ToInt32(widget_fontsize_num.Value);
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (!m_bMoused && !m_bOpening && !m_bIgnoreChange) {
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) {

@@ -34,7 +34,6 @@ namespace encase_XS
         private int m_iSealCnt = 0;
         private int m_iBoxCnt = 0;
         private int m_iBarcodeCnt = 0;
-        private string l_showDocument;
         private int ctrIdHeader = 0;
         private int ctrIdDescription = 0;
         private int ctrIdSeal = 0;
@@ -390,8 +389,7 @@ namespace encase_XS
                 i = t;
                 t = fuente.IndexOf(' ', i + 1);
             }
-            string style = "";
-            style = fuente.Substring(i + 1);
+            string style = fuente.Substring(i + 1);
           
             // Only the last word is tested, and only "Bold" and "Italic" count as styles. Any
             // other last word, as in "Times New Roman", stays part of the font name.
@@ -508,8 +506,7 @@ namespace encase_XS
                 i = t;
                 t = fuente.IndexOf(' ', i + 1);
             }
-            string style = "";
-            style = fuente.Substring(i + 1);
+            string style = fuente.Substring(i + 1);
 
             if (style == "Bold")
             {
@@ -595,10 +592,6 @@ namespace encase_XS
 
         private void NewBarcode(string p_strResource, string p_strAlignment, string p_strOrientation, string p_strType, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY, bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
         {
-            // A ref local: m_lstPicture is another name for the m_lstPictures field, so Add goes
-            // straight into it.
-            ref List<picture_item> m_lstPicture = ref m_lstPictures;
-
             picture_item picItem = new picture_item();
             picItem.widget = new TransparentPictureBox();
             // The barcode goes into the section of the selected tab, and a tab must be selected
@@ -631,7 +624,7 @@ namespace encase_XS
             picItem.barcode_type = p_strType;
             picItem.resource = p_strResource;
             widget_field_cmbbx.SelectedItem = picItem.resource;
-            m_lstPicture.Add(picItem);
+            m_lstPictures.Add(picItem);
             m_lstSections[picItem.section_id].section.Controls.Add(picItem.widget);
             widget_width_num.Enabled = true;
             widget_height_num.Enabled = true;
