@@ -95,7 +95,7 @@ namespace encase_XS
 				if (m_lstLabels[i].widget.Name == _item.widget.Name)
 				{
 					_item_sel.idx = i;
-					widget_fontsize_num.Value = Convert.ToDecimal(m_lstLabels[i].font_size);
+					widget_fontsize_num.Value = m_lstLabels[i].font_size;
 					widget_font_cmbbox.SelectedItem = m_lstLabels[i].font;
 				}
 			}
@@ -125,8 +125,8 @@ namespace encase_XS
 			// 12 back would make it 96 pixels. NumericUpDown.Value throws
 			// ArgumentOutOfRangeException when the result lies outside the control's Minimum and
 			// Maximum.
-			widget_width_num.Value = Convert.ToDecimal(_item.widget.Size.Width/8);
-			widget_height_num.Value = Convert.ToDecimal(_item.widget.Size.Height/8);
+			widget_width_num.Value = _item.widget.Size.Width/8;
+			widget_height_num.Value = _item.widget.Size.Height/8;
 
 			widget_field_cmbbx.Items.Clear();
 			widget_field_cmbbx.Items.AddRange(m_collLine);
@@ -139,10 +139,10 @@ namespace encase_XS
 			else
 				widget_id_txtbox.Enabled = false;
 
-			widget_fontsize_num.Value = Convert.ToDecimal(_item.font_size);
+			widget_fontsize_num.Value = _item.font_size;
 			widget_font_cmbbox.SelectedItem = _item.font;
 			widget_field_cmbbx.SelectedItem = _item.widget.Text;
-			widget_id_txtbox.Value = Convert.ToDecimal(_item.id);
+			widget_id_txtbox.Value = _item.id;
 
 			if (_item.cond_enable)
 			{

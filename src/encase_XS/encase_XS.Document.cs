@@ -66,8 +66,8 @@ namespace encase_XS {
 			document_orientation_cmbbox.SelectedIndex = 0;
 			// Assumes the single new tab is selected at index 0; the panel is still 0 x 0 here, so
 			// both limits are 0 until a size is set.
-			widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-			widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+			widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+			widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 
 			// These assignments fire the ValueChanged handlers, which index m_lstSections with the
 			// selected tab, so the section panel must already be in the list and on the tab before
@@ -110,10 +110,10 @@ namespace encase_XS {
 				section_name_txtbox.Text = m_lstTabsSections[document_sections_tabs.SelectedIndex].Text;
 				// Panels are 8 pixels per unit and integer division truncates, e.g. 403 px shows
 				// as 50.
-				section_width_num.Value = (decimal)(m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 8);
-				section_height_num.Value = (decimal)(m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 8);
-				widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-				widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+				section_width_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 8;
+				section_height_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 8;
+				widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+				widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 				if (m_lstSections[document_sections_tabs.SelectedIndex].cond_enable) {
 					// Any stored condition other than these three leaves the combo box where it
 					// was.
@@ -160,7 +160,7 @@ namespace encase_XS {
 				m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
 				// As with width, units for the section and units times 8 for widgets.
 				section_ypos_num.Maximum = document_height_num.Value;
-				widget_ypos_num.Maximum = (decimal)document_height_num.Value * 8;
+				widget_ypos_num.Maximum = document_height_num.Value * 8;
 			}
 		}
 		private void Document_sections_tabs_Resize(object sender, EventArgs e) {
@@ -170,9 +170,9 @@ namespace encase_XS {
 					// The limits are the section's own size. A zero size is skipped so it does not
 					// set a maximum of 0 and pin every widget position at 0.
 					if (m_lstSections[document_sections_tabs.SelectedIndex].section.Width != 0)
-						widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+						widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
 					if (m_lstSections[document_sections_tabs.SelectedIndex].section.Height != 0)
-						widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+						widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 				}
 			}
 		}
@@ -188,16 +188,16 @@ namespace encase_XS {
 				// Recentre on every resize, e.g. a tab control 800 wide with a 480 panel gives x =
 				// 160; a panel wider than the tab control gets a negative x.
 				m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
-				widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-				widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+				widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+				widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 			}
 		}
 		private void Section_height_num_ValueChanged(object sender, EventArgs e) {
 			if (!m_bOpening) {
 				m_lstSections[document_sections_tabs.SelectedIndex].section.Height = Convert.ToInt32(section_height_num.Value) * 8;
 				m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
-				widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-				widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+				widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+				widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 			}
 		}
 
@@ -230,8 +230,8 @@ namespace encase_XS {
 			// selecting it also fires the Selected handler.
 			document_sections_tabs.SelectedIndex = document_sections_tabs.TabPages.Count - 1;
 
-			widget_xpos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-			widget_ypos_num.Maximum = (decimal)m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+			widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+			widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 			section_name_txtbox.Enabled = true;
 			section_height_num.Enabled = true;
 			section_width_num.Enabled = true;

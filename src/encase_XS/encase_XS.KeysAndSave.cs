@@ -73,7 +73,7 @@ namespace encase_XS
                             // Alpha 0 makes the fill invisible, so only the outline shows.
                             Brush b2 = new SolidBrush(Color.FromArgb(0, 0, 0, 0));
 
-                            Pen p = new Pen(b1, (float)m_lstBoxes[idx].line_width);
+                            Pen p = new Pen(b1, m_lstBoxes[idx].line_width);
                             Rectangle rect = new Rectangle(0, 0, ctrl.Width, ctrl.Height);
                             g.FillRectangle(b2, rect);
                             g.DrawRectangle(p, rect);
@@ -370,15 +370,15 @@ namespace encase_XS
                                 // -1. The font string is the name plus " Bold" or " Italic" (Bold
                                 // wins when both are set) and then the size.
                                 if (m_lstLabels[j].type == types_items.lbl)
-                                    writer.WriteLine("\t\t\t\t<item type=\"label\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
-                                        "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
-                                        "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
+                                    writer.WriteLine("\t\t\t\t<item type=\"label\" x=\"" + Convert.ToString(x) +
+                                        "\" y=\"" + Convert.ToString(m_lstLabels[j].widget.Location.Y) + "\" alignment=\"" + typeAlignement +
+                                        "\" width=\"" + Convert.ToString(m_lstLabels[j].widget.Width) + "\" height=\"" + Convert.ToString(m_lstLabels[j].widget.Height) +
                                         "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + System.Security.SecurityElement.Escape(m_lstLabels[j].widget.Text)
                                         + "</item>");
                                 else if (m_lstLabels[j].type == types_items.txtbox)
-                                    writer.WriteLine("\t\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
-                                        "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
-                                        "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
+                                    writer.WriteLine("\t\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(x) +
+                                        "\" y=\"" + Convert.ToString(m_lstLabels[j].widget.Location.Y) + "\" alignment=\"" + typeAlignement +
+                                        "\" width=\"" + Convert.ToString(m_lstLabels[j].widget.Width) + "\" height=\"" + Convert.ToString(m_lstLabels[j].widget.Height) +
                                         "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\"" +
                                         ((m_lstLabels[j].id != -1) ? " id=\"" + Convert.ToString(m_lstLabels[j].id) + "\"" : "") + "></item>");
                                 writer.WriteLine("\t\t\t</if>");
@@ -387,15 +387,15 @@ namespace encase_XS
                             {
                                 // The same output as the conditional branch, one tab shallower.
                                 if (m_lstLabels[j].type == types_items.lbl)
-                                    writer.WriteLine("\t\t\t<item type=\"label\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
-                                        "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
-                                        "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
+                                    writer.WriteLine("\t\t\t<item type=\"label\" x=\"" + Convert.ToString(x) +
+                                        "\" y=\"" + Convert.ToString(m_lstLabels[j].widget.Location.Y) + "\" alignment=\"" + typeAlignement +
+                                        "\" width=\"" + Convert.ToString(m_lstLabels[j].widget.Width) + "\" height=\"" + Convert.ToString(m_lstLabels[j].widget.Height) +
                                         "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\">" + System.Security.SecurityElement.Escape(m_lstLabels[j].widget.Text)
                                         + "</item>");
                                 else if (m_lstLabels[j].type == types_items.txtbox)
-                                    writer.WriteLine("\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(Decimal.Truncate(x)) +
-                                        "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Location.Y)) + "\" alignment=\"" + typeAlignement +
-                                        "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) +
+                                    writer.WriteLine("\t\t\t<item type=\"field\" resource=\"" + m_lstLabels[j].widget.Text + "\" x=\"" + Convert.ToString(x) +
+                                        "\" y=\"" + Convert.ToString(m_lstLabels[j].widget.Location.Y) + "\" alignment=\"" + typeAlignement +
+                                        "\" width=\"" + Convert.ToString(m_lstLabels[j].widget.Width) + "\" height=\"" + Convert.ToString(m_lstLabels[j].widget.Height) +
                                         "\" font=\"" + m_lstLabels[j].font + ((m_lstLabels[j].widget.Font.Bold == true) ? " Bold" : ((m_lstLabels[j].widget.Font.Italic == true) ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + "\"" +
                                         ((m_lstLabels[j].id != -1) ? " id=\"" + Convert.ToString(m_lstLabels[j].id) + "\"" : "") + "></item>");
                             }
@@ -403,7 +403,7 @@ namespace encase_XS
                     }
 
                     // Shapes are written after all labels of the section, with their stored line
-                    // width truncated.
+                    // width.
                     for (int k = 0; k < m_lstBoxes.Count(); k++)
                     {
                         if (m_lstBoxes[k].section_id == i)
@@ -411,16 +411,16 @@ namespace encase_XS
                             if (m_lstBoxes[k].cond_enable == true)
                             {
                                 writer.WriteLine("\t\t\t<if condition=\"" + m_lstBoxes[k].condition + "\" resource1=\"" + m_lstBoxes[k].cond_resource + "\" value2=\"" + System.Security.SecurityElement.Escape(m_lstBoxes[k].cond_value) + "\">");
-                                writer.WriteLine("\t\t\t\t<item type=\"shape\" x=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.X)) +
-                                    "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.Y)) + "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Width)) + "\" height=\"" +
-                                    Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Height)) + "\" line_width=\"" + Decimal.Truncate(m_lstBoxes[k].line_width) + "\"></item>");
+                                writer.WriteLine("\t\t\t\t<item type=\"shape\" x=\"" + Convert.ToString(m_lstBoxes[k].widget.Location.X) +
+                                    "\" y=\"" + Convert.ToString(m_lstBoxes[k].widget.Location.Y) + "\" width=\"" + Convert.ToString(m_lstBoxes[k].widget.Width) + "\" height=\"" +
+                                    Convert.ToString(m_lstBoxes[k].widget.Height) + "\" line_width=\"" + m_lstBoxes[k].line_width + "\"></item>");
                                 writer.WriteLine("\t\t\t</if>");
                             }
                             else
                             {   
-                                writer.WriteLine("\t\t\t<item type=\"shape\" x=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.X)) +
-                                    "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Location.Y)) + "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Width)) + "\" height=\"" +
-                                        Convert.ToString(Decimal.Truncate(m_lstBoxes[k].widget.Height)) + "\" line_width=\"" + Decimal.Truncate(m_lstBoxes[k].line_width) + "\"></item>");
+                                writer.WriteLine("\t\t\t<item type=\"shape\" x=\"" + Convert.ToString(m_lstBoxes[k].widget.Location.X) +
+                                    "\" y=\"" + Convert.ToString(m_lstBoxes[k].widget.Location.Y) + "\" width=\"" + Convert.ToString(m_lstBoxes[k].widget.Width) + "\" height=\"" +
+                                        Convert.ToString(m_lstBoxes[k].widget.Height) + "\" line_width=\"" + m_lstBoxes[k].line_width + "\"></item>");
                             }
                         }
                     }
@@ -454,9 +454,9 @@ namespace encase_XS
                                         writer.WriteLine("\t\t\t\t<item type=\"" + types_picturesNames[(int)type] + ((m_lstPictures[j].widget_id == -1)?"" : ("\" id=\"" + m_lstPictures[j].widget_id)) +  "\" resource=\"" + m_lstPictures[j].resource  +
                                             "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " barcode_type=\"" + m_lstPictures[j].barcode_type + "\"" : "") + " alignment=\"" + m_lstPictures[j].alignment +
                                             "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " orientation=\"" + m_lstPictures[j].orientation + "\"" : "") +
-                                            " x=\"" + x + "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Location.Y)) +
-                                            "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Width)) +
-                                            "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Height)) + "\"></item>");
+                                            " x=\"" + x + "\" y=\"" + Convert.ToString(m_lstPictures[j].widget.Location.Y) +
+                                            "\" width=\"" + Convert.ToString(m_lstPictures[j].widget.Width) +
+                                            "\" height=\"" + Convert.ToString(m_lstPictures[j].widget.Height) + "\"></item>");
                                         writer.WriteLine("\t\t\t</if>");
                                     }
                                     else
@@ -464,9 +464,9 @@ namespace encase_XS
                                         writer.WriteLine("\t\t\t<item type=\"" + types_picturesNames[(int)type] + ((m_lstPictures[j].widget_id == -1)?"" : ("\" id=\"" + m_lstPictures[j].widget_id)) + "\" resource=\"" + m_lstPictures[j].resource +
                                             "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " barcode_type=\"" + m_lstPictures[j].barcode_type + "\"" : "") + " alignment=\"" + m_lstPictures[j].alignment +
                                             "\"" + ((m_lstPictures[j].pic_type == types_pictures.barcode) ? " orientation=\"" + m_lstPictures[j].orientation + "\"" : "") + 
-                                            " x=\"" + x + "\" y=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Location.Y)) +
-                                            "\" width=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Width)) +
-                                            "\" height=\"" + Convert.ToString(Decimal.Truncate(m_lstPictures[j].widget.Height)) + "\"></item>");
+                                            " x=\"" + x + "\" y=\"" + Convert.ToString(m_lstPictures[j].widget.Location.Y) +
+                                            "\" width=\"" + Convert.ToString(m_lstPictures[j].widget.Width) +
+                                            "\" height=\"" + Convert.ToString(m_lstPictures[j].widget.Height) + "\"></item>");
                                     }
                                 }
                             }

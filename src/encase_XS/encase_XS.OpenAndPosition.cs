@@ -417,7 +417,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - l_xpos), Convert.ToInt32(control.Location.Y - l_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - l_xpos, control.Location.Y - l_ypos);
                 // The net size is unchanged, but each assignment changes Size, so the control goes
                 // through its resize handling twice.
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
@@ -475,7 +475,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)
@@ -532,7 +532,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)
@@ -587,7 +587,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)
@@ -646,7 +646,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)
@@ -704,7 +704,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)
@@ -759,7 +759,7 @@ namespace encase_XS {
                     control = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box)
                     control = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                control.Location = new System.Drawing.Point(Convert.ToInt32(control.Location.X - new_xpos), Convert.ToInt32(control.Location.Y - new_ypos));
+                control.Location = new System.Drawing.Point(control.Location.X - new_xpos, control.Location.Y - new_ypos);
                 control.Size = new System.Drawing.Size(control.Size.Width + 1, control.Size.Height + 1);
                 control.Size = new System.Drawing.Size(control.Size.Width - 1, control.Size.Height - 1);
                 if (control.Location.X < l_left_pos)

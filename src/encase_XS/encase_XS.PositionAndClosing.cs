@@ -44,7 +44,7 @@ namespace encase_XS {
                 else if(m_iItemSelected[i].type == types_items.picture) c=m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if(m_iItemSelected[i].type == types_items.box) c=m_lstBoxes[m_iItemSelected[i].idx].widget;
 
-                c.Location = new Point(Convert.ToInt32(c.Location.X - iGuide), Convert.ToInt32(c.Location.Y - iDesplacement));
+                c.Location = new Point(c.Location.X - iGuide, c.Location.Y - iDesplacement);
                 // Growing by one and shrinking back leaves the size unchanged, but it assigns a
                 // different Size twice, so the control goes through its resize and SizeChanged
                 // handling after the move.
@@ -201,7 +201,7 @@ namespace encase_XS {
                 else if (m_iItemSelected[i].type == types_items.picture) c = m_lstPictures[m_iItemSelected[i].idx].widget;
                 else if (m_iItemSelected[i].type == types_items.box) c = m_lstBoxes[m_iItemSelected[i].idx].widget;
 
-                c.Location = new Point(Convert.ToInt32(c.Location.X - iDesplacementX), Convert.ToInt32(c.Location.Y - iDesplacementY));
+                c.Location = new Point(c.Location.X - iDesplacementX, c.Location.Y - iDesplacementY);
                 c.Size = new Size(c.Size.Width + 1, c.Size.Height + 1);
                 c.Size = new Size(c.Size.Width - 1, c.Size.Height - 1);
                 if (c.Location.X < iLeft) iLeft = c.Location.X;

@@ -41,7 +41,7 @@ namespace encase_XS
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                    widget.Location = new Point(Convert.ToInt32(widget.Location.X - valDistance), Convert.ToInt32(widget.Location.Y));
+                    widget.Location = new Point(Convert.ToInt32(widget.Location.X - valDistance), widget.Location.Y);
                     // The grow-then-shrink pair leaves the size as it was but puts the control
                     // through two size changes, so its resize handling and repaint run after the
                     // move. The same pair follows every edit in this file.
@@ -83,7 +83,7 @@ namespace encase_XS
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                    widget.Location = new Point(Convert.ToInt32(widget.Location.X), Convert.ToInt32(widget.Location.Y - valDistance));
+                    widget.Location = new Point(widget.Location.X, Convert.ToInt32(widget.Location.Y - valDistance));
                     widget.Size = new Size(widget.Size.Width + 1, widget.Size.Height + 1); widget.Size = new Size(widget.Size.Width - 1, widget.Size.Height - 1);
                 }
 
@@ -186,7 +186,7 @@ namespace encase_XS
                         // 1.
                         if (label.font_size + 3 > m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height) {
                             m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width, (label.font_size + 3));
-                            widget_height_num.Value = Convert.ToDecimal(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height / 8);
+                            widget_height_num.Value = m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height / 8;
                         }
                         // The edited label is stored back in the list so font_size persists.
                         m_lstLabels[m_iItemSelected[i].idx] = label;
@@ -248,11 +248,11 @@ namespace encase_XS
                         m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1); m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
                         // Each pick of "header.Text" takes the next header id, even when the same
                         // field is chosen again. The id box is updated to show the new id.
-                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Text") { ctrIdHeader++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdHeader; ; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdHeader); }
+                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Text") { ctrIdHeader++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdHeader; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = ctrIdHeader; }
                         // Descriptions draw ids from their own counter, separate from the header
                         // counter.
-                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "line.Description") { ctrIdDescription++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdDescription; ; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdDescription); }
-                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Seal") { ctrIdSeal++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdSeal; ; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = Convert.ToDecimal(ctrIdSeal); }
+                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "line.Description") { ctrIdDescription++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdDescription; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = ctrIdDescription; }
+                        if (m_lstLabels[m_iItemSelected[i].idx].widget.Text == "header.Seal") { ctrIdSeal++; label_item lbl = m_lstLabels[m_iItemSelected[i].idx]; lbl.id = ctrIdSeal; m_lstLabels[m_iItemSelected[i].idx] = lbl; widget_id_txtbox.Value = ctrIdSeal; }
                     }
                     // For pictures, the chosen field becomes the image resource.
                     if (m_iItemSelected[i].type == types_items.picture) { picture_item pct = m_lstPictures[m_iItemSelected[i].idx]; pct.resource = widget_field_cmbbx.SelectedItem.ToString(); m_lstPictures[m_iItemSelected[i].idx] = pct; }
@@ -377,7 +377,7 @@ namespace encase_XS
                         // Index 0 means no condition and disables it, 1 is equal and 2 is not
                         // equal, so the combo order must match. The field and value are read too,
                         // so one change stores a complete condition.
-                        label.cond_enable = (widget_condition_cmbbox.SelectedIndex == 0) ? false : true;
+                        label.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
                         label.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
                         switch (widget_condition_cmbbox.SelectedIndex) {
                             case 0: label.condition = "none"; break;
@@ -390,7 +390,7 @@ namespace encase_XS
                     }
                     else if (m_iItemSelected[i].type == types_items.picture) {
                         picture_item pic = m_lstPictures[m_iItemSelected[i].idx];
-                        pic.cond_enable = (widget_condition_cmbbox.SelectedIndex == 0) ? false : true;
+                        pic.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
                         pic.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
                         switch (widget_condition_cmbbox.SelectedIndex) {
                             case 0: pic.condition = "none"; break;
@@ -465,7 +465,7 @@ namespace encase_XS
                 section_item section = m_lstSections[document_sections_tabs.SelectedIndex];
                 // Same mapping as for widgets: index 0 disables the condition, 1 is equal, 2 is
                 // not equal.
-                section.cond_enable = (section_condition_cmbbox.SelectedIndex == 0) ? false : true;
+                section.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
                 // With no field selected, the stored resource stays as it was.
                 if (section_fieldcond_cmbbox.SelectedItem != null) section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 switch (section_condition_cmbbox.SelectedIndex) {

@@ -22,7 +22,7 @@ namespace encase_XS
                 section_condition_cmbbox.SelectedIndex = 1;
                 section_item sItem = m_lstSections[document_sections_tabs.SelectedIndex];
                 // Condition index 0 ("none") is the only one that turns the condition off.
-                sItem.cond_enable = (section_condition_cmbbox.SelectedIndex == 0) ? false : true;
+                sItem.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
                 sItem.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 // The index-to-text mapping must stay in step with the text matched when an
                 // element is selected (215 and its twins).
@@ -183,13 +183,13 @@ namespace encase_XS
                     // boxes, one axis at a time, before it is shown. Assigning a value outside
                     // that range to the boxes would throw.
                     if (bItem.Location.X > widget_xpos_num.Maximum)
-                        bItem.Location = new Point(Convert.ToInt32(widget_xpos_num.Maximum), Convert.ToInt32(bItem.Location.Y));
+                        bItem.Location = new Point(Convert.ToInt32(widget_xpos_num.Maximum), bItem.Location.Y);
                     if (bItem.Location.X < widget_xpos_num.Minimum)
-                        bItem.Location = new Point(Convert.ToInt32(widget_xpos_num.Minimum), Convert.ToInt32(bItem.Location.Y));
+                        bItem.Location = new Point(Convert.ToInt32(widget_xpos_num.Minimum), bItem.Location.Y);
                     if (bItem.Location.Y > widget_ypos_num.Maximum)
-                        bItem.Location = new Point(Convert.ToInt32(bItem.Location.X), Convert.ToInt32(widget_ypos_num.Maximum));
+                        bItem.Location = new Point(bItem.Location.X, Convert.ToInt32(widget_ypos_num.Maximum));
                     if (bItem.Location.Y < widget_ypos_num.Minimum)
-                        bItem.Location = new Point(Convert.ToInt32(bItem.Location.X), Convert.ToInt32(widget_ypos_num.Minimum));
+                        bItem.Location = new Point(bItem.Location.X, Convert.ToInt32(widget_ypos_num.Minimum));
 
                     // Green text marks a selected element. Every path that deselects sets
                     // ForeColor back to Color.Black.
@@ -229,9 +229,9 @@ namespace encase_XS
                         // width of 165 px shows as 20.
                         widget_width_num.Value = lblWidget.Size.Width / 8;
                         widget_height_num.Value = lblWidget.Size.Height / 8;
-                        widget_alignleft_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopLeft) ? true : false;
-                        widget_aligncenter_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopCenter) ? true : false;
-                        widget_alignright_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopRight) ? true : false;
+                        widget_alignleft_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopLeft;
+                        widget_aligncenter_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopCenter;
+                        widget_alignright_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopRight;
                         widget_text_txtbox.Text = lblWidget.Text;
                         widget_fontbold_chkbtn.Checked = lblWidget.Font.Bold;
                         widget_fontitalic_chkbtn.Checked = lblWidget.Font.Italic;
@@ -351,9 +351,9 @@ namespace encase_XS
                         else if ((m_lstLabels[eItem.idx].orientation == "vertical") || (m_lstLabels[eItem.idx].orientation == "Vertical"))
                             widget_orientation_cmbbox.SelectedIndex = 1;
 
-                        widget_alignleft_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopLeft) ? true : false;
-                        widget_aligncenter_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopCenter) ? true : false;
-                        widget_alignright_chkbtn.Checked = (lblWidget.TextAlign == System.Drawing.ContentAlignment.TopRight) ? true : false;
+                        widget_alignleft_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopLeft;
+                        widget_aligncenter_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopCenter;
+                        widget_alignright_chkbtn.Checked = lblWidget.TextAlign == System.Drawing.ContentAlignment.TopRight;
                         widget_fontbold_chkbtn.Checked = lblWidget.Font.Bold;
                         widget_fontitalic_chkbtn.Checked = lblWidget.Font.Italic;
                     }
@@ -407,9 +407,9 @@ namespace encase_XS
 
                                     // Alignment is stored as the lower-case HorizontalAlignment
                                     // name, for example "left", "center" or "right".
-                                    widget_alignleft_chkbtn.Checked = (m_lstPictures[i].alignment == HorizontalAlignment.Left.ToString().ToLower()) ? true : false;
-                                    widget_aligncenter_chkbtn.Checked = (m_lstPictures[i].alignment == HorizontalAlignment.Center.ToString().ToLower()) ? true : false;
-                                    widget_alignright_chkbtn.Checked = (m_lstPictures[i].alignment == HorizontalAlignment.Right.ToString().ToLower()) ? true : false;
+                                    widget_alignleft_chkbtn.Checked = m_lstPictures[i].alignment == HorizontalAlignment.Left.ToString().ToLower();
+                                    widget_aligncenter_chkbtn.Checked = m_lstPictures[i].alignment == HorizontalAlignment.Center.ToString().ToLower();
+                                    widget_alignright_chkbtn.Checked = m_lstPictures[i].alignment == HorizontalAlignment.Right.ToString().ToLower();
                                     // For barcodes the size boxes are disabled and the stored
                                     // barcode_type is selected. The codebar combo is enabled in
                                     // both branches.

@@ -308,11 +308,11 @@ namespace encase_XS
             section_name_txtbox.Text = m_lstTabsSections[document_sections_tabs.SelectedIndex].Text;
             // Panel pixels are shown divided by 8 using integer division, so a width of 403 shows
             // as 50.
-            section_width_num.Value = Convert.ToDecimal(m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 8);
-            section_height_num.Value = Convert.ToDecimal(m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 8);
+            section_width_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 8;
+            section_height_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 8;
             // Position limits stay in pixels and are not divided by 8.
-            widget_xpos_num.Maximum = Convert.ToDecimal(m_lstSections[document_sections_tabs.SelectedIndex].section.Width);
-            widget_ypos_num.Maximum = Convert.ToDecimal(m_lstSections[document_sections_tabs.SelectedIndex].section.Height);
+            widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+            widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
             section_valuecond_txtbox.Text = "";
             section_fieldcond_cmbbox.SelectedIndex = 0;
             section_condition_cmbbox.SelectedIndex = 0;
@@ -544,7 +544,7 @@ namespace encase_XS
 
         private void NewShape(string p_strResource, int p_iID, string p_strAlignment, int p_iLineWidth, int p_iWidth, int p_iHeight, int p_iX, int p_iY, bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
         {
-            widget_linewidth_num.Value = Convert.ToDecimal(p_iLineWidth);
+            widget_linewidth_num.Value = p_iLineWidth;
             box_item shpItem = new box_item();
             shpItem.line_width = p_iLineWidth;
             shpItem.widget = new TransparentPictureBox();
