@@ -51,7 +51,7 @@ namespace encase_XS
             _item.widget.TextAlign = ContentAlignment.TopLeft;
             _item.widget.BorderStyle = BorderStyle.FixedSingle;
             _item.widget.Cursor = Cursors.Arrow;
-            _item.widget.BackColor = Color.FromArgb(255, 255, 255, 255);
+            _item.widget.BackColor = Color.White;
             _item.widget.MouseMove += DragControl_Drag;
             _item.widget.MouseDown += DragControl_MouseDown;
             _item.widget.MouseDoubleClick += Widget_selected_Click;

@@ -334,7 +334,7 @@ namespace encase_XS {
 			l_temp_seal_item.widget.MouseLeave += DragControl_MouseLeave;
 			l_temp_seal_item.widget.Location = new Point(p_iX, p_iY);
 			// Seals are always 64 x 64 pixels, which is 8 x 8 units.
-			l_temp_seal_item.widget.Size = new Size(16 * 4, 8 * 8);
+			l_temp_seal_item.widget.Size = new Size(64, 64);
 
 			l_temp_seal_item.pic_type = types_pictures.seal;
 			l_temp_seal_item.alignment = p_strAlignment;

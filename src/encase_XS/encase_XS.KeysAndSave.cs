@@ -55,7 +55,7 @@ namespace encase_XS
                         if(m_lstBoxes[idx].widget.Name == ctrl.Name)
                         {
                             Graphics g = e.Graphics;
-                            Brush b1 = new SolidBrush(Color.FromArgb(255, 0, 0, 0));// Black;
+                            Brush b1 = new SolidBrush(Color.Black);
                             bool line = false;
                             // A box counts as selected when any box entry in the selection points
                             // at a box with the same Name. Names are compared, not control
@@ -67,7 +67,7 @@ namespace encase_XS
                             if (line == true)
                             {
                                 b1.Dispose();
-                                b1 = new SolidBrush(Color.FromArgb(255, 6, 128, 35));//Green);
+                                b1 = new SolidBrush(Color.FromArgb(255, 6, 128, 35)); // Green
                             }
                             
                             // Alpha 0 makes the fill invisible, so only the outline shows.
@@ -85,7 +85,7 @@ namespace encase_XS
                 else
                 {
                     Graphics g = e.Graphics;
-                    Brush b1 = new SolidBrush(Color.FromArgb(128, 0, 0, 0)); // Black);
+                    Brush b1 = new SolidBrush(Color.FromArgb(128, 0, 0, 0)); // Half-transparent black
                     Brush b2 = new SolidBrush(Color.FromArgb(0, 0, 0, 0));
                     Pen p = new Pen(b1, (float)widget_linewidth_num.Value);
                     Rectangle rect = new Rectangle(0, 0, ctrl.Width, ctrl.Height);
@@ -97,7 +97,7 @@ namespace encase_XS
             else
             {
                 Graphics g = e.Graphics;
-                Brush b1 = new SolidBrush(Color.FromArgb(255, 6, 197, 35));// Green);
+                Brush b1 = new SolidBrush(Color.FromArgb(255, 6, 197, 35)); // Green
                 Pen p = new Pen(b1, 3);
                 p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                 // DrawRectangle covers one pixel past the given width and height, so subtracting

@@ -431,8 +431,8 @@ namespace encase_XS {
             // m_bIgnoreChange is raised only while the position boxes are set here.
             m_bIgnoreChange = true;
             // The position boxes show pixels divided by 8, so the 5-pixel margin appears as 0.625.
-            widget_xpos_num.Value = Convert.ToDecimal(5) / 8;
-            widget_ypos_num.Value = Convert.ToDecimal(5) / 8;
+            widget_xpos_num.Value = 5m / 8;
+            widget_ypos_num.Value = 5m / 8;
             m_bIgnoreChange = false;
         }
 
@@ -489,7 +489,7 @@ namespace encase_XS {
             m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width + 1, m_selectedBox.Size.Height + 1);
             m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
             m_bIgnoreChange = true;
-            widget_xpos_num.Value = Convert.ToDecimal(5) / 8;
+            widget_xpos_num.Value = 5m / 8;
             widget_ypos_num.Value = Convert.ToDecimal(l_top_pos) / 8;
             m_bIgnoreChange = false;
         }
