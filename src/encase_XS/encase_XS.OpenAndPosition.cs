@@ -440,7 +440,7 @@ namespace encase_XS {
             int l_left_pos = 9000;
             int l_top_pos = 9000;
             int l_bot_pos = 0;
-            int widget_old_ypos, section_old_ypos;
+            int group_ycenter, section_ycenter;
             int new_xpos = 0;
             int new_ypos = 0;
             Control control = (Control)sender;
@@ -461,10 +461,10 @@ namespace encase_XS {
             // The left edge goes to 5 and the group's vertical centre to the section's. With top
             // 20, bottom 60 and section height 100, the centres are 40 and 50. The offset is -10,
             // so the group moves down 10.
-            widget_old_ypos = (l_bot_pos+l_top_pos)/2;
-            section_old_ypos = m_lstSections[document_sections_tabs.SelectedIndex].section.Height/2;
+            group_ycenter = (l_bot_pos+l_top_pos)/2;
+            section_ycenter = m_lstSections[document_sections_tabs.SelectedIndex].section.Height/2;
             new_xpos = l_left_pos - 5;
-            new_ypos = widget_old_ypos - section_old_ypos;
+            new_ypos = group_ycenter - section_ycenter;
 
             // The top shown is taken again from the moved items.
             l_top_pos = 9000;
@@ -499,7 +499,7 @@ namespace encase_XS {
             int l_bot_pos = 0;
             int l_top_pos = 9000;
 
-            int widget_height, new_xpos, new_ypos;
+            int section_height, new_xpos, new_ypos;
             Control control = (Control)sender;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
@@ -515,12 +515,12 @@ namespace encase_XS {
                 if (control.Location.Y + control.Size.Height > l_bot_pos)
                     l_bot_pos = control.Location.Y + control.Size.Height;
             }
-            widget_height = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            section_height = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
             new_xpos = l_left_pos - 5;
             // The group's bottom edge is put on the section's bottom edge with no margin, and its
             // left edge at 5. A bottom of 80 in a section 120 high gives -40, moving the group
             // down 40.
-            new_ypos = l_bot_pos - widget_height;
+            new_ypos = l_bot_pos - section_height;
 
             // The bounds shown are taken again from the moved items.
             l_left_pos = 9000;
@@ -554,7 +554,7 @@ namespace encase_XS {
             int l_right_pos = 0;
             int l_top_pos = 9000;
 
-            int new_ypos, widget_width, new_xpos;
+            int new_ypos, group_xcenter, new_xpos;
             Control control = (Control)sender;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
@@ -570,11 +570,10 @@ namespace encase_XS {
                 if (control.Location.Y < l_top_pos)
                     l_top_pos = control.Location.Y;
             }
-            // widget_width holds the group's horizontal centre. With left 10, right 110 and
-            // section width 400, the offset is 60 - 200 = -140, so the group moves right 140 and
-            // its top goes to 5.
-            widget_width = (l_right_pos + l_left_pos) / 2;
-            new_xpos = widget_width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width/2;
+            // Centres the group horizontally and puts its top at 5. With left 10, right 110 and
+            // section width 400, the offset is 60 - 200 = -140, so the group moves right 140.
+            group_xcenter = (l_right_pos + l_left_pos) / 2;
+            new_xpos = group_xcenter - m_lstSections[document_sections_tabs.SelectedIndex].section.Width/2;
             new_ypos = l_top_pos - 5;
 
             // The bounds shown are taken again from the moved items.
@@ -607,7 +606,7 @@ namespace encase_XS {
         private void Widget_posC_btn_Click(object sender, System.EventArgs e) {
             int l_left_pos = 9000;
             int l_right_pos = 0;
-            int widget_xsize,widget_ysize;
+            int group_xcenter,group_ycenter;
             int l_top_pos = 9000;
             int l_bot_pos = 0;
 
@@ -631,10 +630,10 @@ namespace encase_XS {
             }
             // Centres the group both ways in the section. Each axis uses the group's midpoint
             // minus half the section size, and integer division drops the remainder.
-            widget_xsize = (l_right_pos + l_left_pos) / 2;
-            new_xpos = widget_xsize - m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 2;
-            widget_ysize = (l_bot_pos + l_top_pos) / 2;
-            new_ypos = widget_ysize - m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 2;
+            group_xcenter = (l_right_pos + l_left_pos) / 2;
+            new_xpos = group_xcenter - m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 2;
+            group_ycenter = (l_bot_pos + l_top_pos) / 2;
+            new_ypos = group_ycenter - m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 2;
 
             // The bounds shown are taken again from the moved items.
             l_left_pos = 9000;
@@ -665,11 +664,11 @@ namespace encase_XS {
         private void Widget_posB_btn_Click(object sender, System.EventArgs e) {
             int l_left_pos = 9000;
             int l_right_pos = 0;
-            int l_xsize;
+            int group_xcenter;
             int l_bot_pos = 0;
             int l_top_pos = 9000;
 
-            int widget_height, new_xpos, new_ypos;
+            int section_height, new_xpos, new_ypos;
             Control control = (Control)sender;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
@@ -689,10 +688,10 @@ namespace encase_XS {
             }
             // Centres the group horizontally and puts its bottom edge on the section's bottom
             // edge.
-            l_xsize = (l_right_pos + l_left_pos) / 2;
-            new_xpos = l_xsize - m_lstSections[document_sections_tabs.SelectedIndex].section.Width/2;
-            widget_height = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
-            new_ypos = l_bot_pos - widget_height;
+            group_xcenter = (l_right_pos + l_left_pos) / 2;
+            new_xpos = group_xcenter - m_lstSections[document_sections_tabs.SelectedIndex].section.Width/2;
+            section_height = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            new_ypos = l_bot_pos - section_height;
             
             // The bounds shown are taken again from the moved items.
             l_left_pos = 9000;
@@ -726,7 +725,7 @@ namespace encase_XS {
             int l_right_pos = 0;
             int l_top_pos = 9000;
 
-            int new_xpos, widget_width, new_ypos;
+            int new_xpos, section_width, new_ypos;
             Control control = (Control)sender;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
@@ -742,11 +741,11 @@ namespace encase_XS {
                 if (control.Location.Y < l_top_pos)
                     l_top_pos = control.Location.Y;
             }
-            widget_width = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+            section_width = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
             // The group's right edge is put on the section's right edge with no margin, and its
             // top at 5. A right edge of 300 in a section 448 wide gives -148, moving the group
             // right 148.
-            new_xpos = l_right_pos - widget_width;
+            new_xpos = l_right_pos - section_width;
             new_ypos = l_top_pos - 5;
 
             // The bounds shown are taken again from the moved items.

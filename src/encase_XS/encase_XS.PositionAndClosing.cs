@@ -173,7 +173,7 @@ namespace encase_XS {
         private void Widget_posBR_btn_Click(object sender, EventArgs e) {
             int iLeft = 9000, iRight = 0;
             int iTop = 9000, iBottom = 0;
-            int iNumSectionWidth, iNumSectionHeigth;
+            int iNumSectionWidth, iNumSectionHeight;
             int iDesplacementX, iDesplacementY;
 
             Control c = (Control)sender;
@@ -188,12 +188,12 @@ namespace encase_XS {
                 if ((c.Location.Y + c.Size.Height) > iBottom) iBottom = c.Location.Y + c.Size.Height;
             }
             iNumSectionWidth = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-            iNumSectionHeigth = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            iNumSectionHeight = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 
             // Puts the group's bottom-right corner on the section's; e.g. iRight 650 and iBottom
             // 400 on a 600 by 500 section give 50 and -100, so items move 50 left and 100 down.
             iDesplacementX = iRight - iNumSectionWidth;
-            iDesplacementY = iBottom - iNumSectionHeigth;
+            iDesplacementY = iBottom - iNumSectionHeight;
             // The bounds shown are taken again from the moved items.
             iLeft = 9000; iTop = 9000;
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
