@@ -8,7 +8,7 @@ namespace encase_XS {
 
 		#region Event interactions
 
-		// New section
+		// New document
 		private void Newdocument_Click(object sender, EventArgs e) {
 			m_iItemSelected.Clear();
 			document_sections_tabs.TabPages.Clear();

@@ -24,8 +24,8 @@ namespace encase_XS
                 // Condition index 0 ("none") is the only one that turns the condition off.
                 sItem.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
                 sItem.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
-                // The index-to-text mapping must stay in step with the text matched when an
-                // element is selected (215 and its twins).
+                // The index-to-text mapping must stay in step with the text matched when a design
+                // is selected (Document_sections_tabs_Selected).
                 switch (section_condition_cmbbox.SelectedIndex)
                 {
                     case 0:
@@ -116,13 +116,13 @@ namespace encase_XS
                 widget_height_num.Enabled = true;
                 Control bItem = (Control)sender;
                 // The clicked control goes to the back while the selection is worked out, and
-                // comes to the front only once it is added (see 462). A click that deselects it
-                // leaves it at the back.
+                // comes to the front only once it is added (BringToFront below). A click that
+                // deselects it leaves it at the back.
                 bItem.SendToBack();
                 bool addItem = true;
                 // Sentinels for the selection bounds. left and top start high and right and bottom
                 // start at 0, so the first selected control sets all four. With nothing selected
-                // they keep these values, and the Count check at 478 keeps the box from being
+                // they keep these values, and the Count check below keeps the box from being
                 // drawn.
                 int top = 9000;
                 int left = 9000;
@@ -254,8 +254,8 @@ namespace encase_XS
                         if (m_lstLabels[eItem.idx].cond_enable)
                         {
                             // These strings must match the ones written from combo indexes 0, 1
-                            // and 2 (see 33). Any other stored text leaves the condition combo as
-                            // it was.
+                            // and 2 (Widget_condition_cmbbox_SelectedIndexChanged). Any other
+                            // stored text leaves the condition combo as it was.
                             if (m_lstLabels[eItem.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = 0;
                             else if (m_lstLabels[eItem.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = 1;
                             else if (m_lstLabels[eItem.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = 2;
@@ -307,8 +307,8 @@ namespace encase_XS
                         widget_width_num.Value = lblWidget.Size.Width / 8;
                         widget_height_num.Value = lblWidget.Size.Height / 8;
                         widget_field_cmbbx.Items.Clear();
-                        // The field list is refilled with m_collLine before SelectedItem is set at
-                        // 276. A text that is not in that list leaves no item selected.
+                        // The field list is refilled with m_collLine before SelectedItem is set in
+                        // the loop below. A text that is not in that list leaves no item selected.
                         widget_field_cmbbx.Items.AddRange(m_collLine);
 
                         // The id box is enabled here only when the field is "header.Text" or
@@ -401,8 +401,8 @@ namespace encase_XS
                                     if (m_lstPictures[i].pic_type != types_pictures.box)
                                         widget_field_cmbbx.SelectedItem = m_lstPictures[i].resource;
                                     // The combo index is the types_pictures value, so the order of
-                                    // the combo items must follow the order of the enum. 429
-                                    // relies on the same order.
+                                    // the combo items must follow the order of the enum.
+                                    // Widget_type_cmbbx_SelectedIndexChanged relies on the same order.
                                     widget_type_cmbbx.SelectedIndex = (int)m_lstPictures[i].pic_type;
 
                                     // Alignment is stored as the lower-case HorizontalAlignment
@@ -654,7 +654,7 @@ namespace encase_XS
 
                                         // left and top come only from the other selected controls,
                                         // and only from those that moved. When none moved they
-                                        // stay 9000, and the Maximum checks at 580 and 582 leave
+                                        // stay 9000, and the Maximum checks below leave
                                         // the position boxes unchanged.
                                         if (bItemp.Location.X < left) left = bItemp.Location.X;
                                         if (bItemp.Location.Y < top) top = bItemp.Location.Y;
@@ -683,7 +683,7 @@ namespace encase_XS
         }
 
         /// <summary>
-        /// This handler also serves the selection box (see 494). Any button release ends the drag.
+        /// This handler also serves the selection box. Any button release ends the drag.
         /// A right-button release also clears the whole selection, restores black text and takes
         /// the selection box off.
         /// </summary>
